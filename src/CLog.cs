@@ -24,6 +24,9 @@ namespace ThermoLeaf
         public const int _NORMAL_C = 0;
         public const int _WARNING_C = 1;
         public const int _ERROR_C = 2;
+        public const int TYPE_ERROR = _ERROR_C;
+
+        public enum ThreadResult { OTHER_EXCEPTION = _ERROR_C }
 
         public static void Init(Form1 _form1 = null)
         {

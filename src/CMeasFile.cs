@@ -12,6 +12,7 @@
 using System;
 using System.IO;
 using System.Text;
+using LoggerData = ThermoLeaf.QUARERALoggerV2;
 
 namespace ThermoLeaf
 {

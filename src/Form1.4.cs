@@ -8,8 +8,6 @@ using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Runtime.Remoting.Messaging;
-using LeafData;
-using Tools;
 
 namespace ThermoLeaf
 {

@@ -27,6 +27,7 @@ namespace ThermoLeaf
         public QUARERALoggerV2.C_HistHumiData m_cHistHumiData = null;
         public const double CHART_ADJ_C = 0.00000000001;
         public int m_SelFileDialog;
+        public Form_Debug m_Form_Debug = null;
 
         private double m_Chart1000MinY_db = 0;
         private double m_Chart1000MaxY_db = 100;
