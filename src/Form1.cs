@@ -752,7 +752,12 @@ namespace ThermoLeaf
                 {
                     this.Invoke((MethodInvoker)delegate() { SetnumericUpDown(_numericUpDown, _text); });
                 }
-                else { _numericUpDown.Text = _text; }
+                else
+                {
+                    _numericUpDown.Text = _text;
+                    // Mono's NumericUpDown does not take Value from Text until the user edits it.
+                    _numericUpDown.Value = Math.Min(_numericUpDown.Maximum, Math.Max(_numericUpDown.Minimum, decimal.Parse(_text)));
+                }
             }
             catch (Exception ex)
             {
