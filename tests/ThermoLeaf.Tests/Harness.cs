@@ -22,6 +22,7 @@ namespace ThermoLeaf.Tests
         // What the next dialogs are answered with; when empty, OK (or Yes).
         public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
         private readonly Timer m_Watch = new Timer();
+        private readonly HashSet<Form> m_Accepted = new HashSet<Form>();
 
         // Starts Form1 in a fresh working folder, as the program starts from a folder of its own.
         public Harness(Action<string> _prepare = null)
@@ -49,7 +50,11 @@ namespace ThermoLeaf.Tests
                 string text = message != null ? (string)message.GetValue(f)
                     : string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t)));
                 Dialogs.Add(f.GetType().Name + ": " + text);
-                f.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DefaultAnswer(f);
+                DialogResult answer = Answers.Count > 0 ? Answers.Dequeue() : DefaultAnswer(f);
+                // A file dialog (Mono: a CommonDialog form) takes OK through its Open/Save button, with the file name it shows;
+                // if that leaves it open, it is closed with the answer as before.
+                if (answer == DialogResult.OK && f.GetType().DeclaringType == typeof(CommonDialog) && f.AcceptButton != null && m_Accepted.Add(f)) f.AcceptButton.PerformClick();
+                else f.DialogResult = answer;
             }
         }
 
