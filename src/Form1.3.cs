@@ -150,10 +150,10 @@ namespace ThermoLeaf
                     }
 
                     // グラフ描画用の配列に格納
-                    xDate[DataPos] = m_cMeasTempData[DataPos].Element1;
-                    xVal[DataPos] = m_cMeasTempData[DataPos].Element1.ToString("yy/MM/dd HH:mm");
-                    y1Val[DataPos] = m_cMeasTempData[DataPos].Element2;
-                    y2Val[DataPos] = m_cMeasTempData[DataPos].Element3;
+                    xDate[iNum] = m_cMeasTempData[DataPos].Element1;
+                    xVal[iNum] = m_cMeasTempData[DataPos].Element1.ToString("yy/MM/dd HH:mm");
+                    y1Val[iNum] = m_cMeasTempData[DataPos].Element2;
+                    y2Val[iNum] = m_cMeasTempData[DataPos].Element3;
                     iNum++;
                 }
 

@@ -13,17 +13,18 @@ namespace ThermoLeaf.Tests
 
         // Gives Form1 three days of hourly readings and their histograms, as a read leaves them,
         // and shows them as the read does (DispForm_Tab1 fills the graph choices and draws).
-        private static void ShowReadings(Harness _h)
+        // Mode 1 records temperature only, so humidity stays 0.
+        private static void ShowReadings(Harness _h, int _mode = 0)
         {
             Form1 f = _h.Form;
             f.m_Env_Read = new QUARERALoggerV2.C_EnvironmentType
             {
-                Mode = 0, SampleCounter = 72, StartTime = Start, EndTime = Start.AddHours(71), Serial = "1234",
+                Mode = _mode, SampleCounter = 72, StartTime = Start, EndTime = Start.AddHours(71), Serial = "1234",
                 ThresholdTempHigh = 28, ThresholdTempLow = 18, ThresholdHumiHigh = 70, ThresholdHumiLow = 50,
             };
             f.m_cMeasTempData = Enumerable.Range(0, 72).Select(i => new QUARERALoggerV2.C_MeasTempData
             {
-                Element1 = Start.AddHours(i), Element2 = 20 + i % 10, Element3 = 40 + i % 30,
+                Element1 = Start.AddHours(i), Element2 = _mode == 1 && i == 30 ? 0 : 20 + i % 10, Element3 = _mode == 1 ? 0 : 40 + i % 30,
             }).ToArray();
             f.m_cHistTempData = new QUARERALoggerV2.C_HistTempData { EffectiveDataCount = 125 };
             for (int i = 0; i < 125; i++)
@@ -69,6 +70,23 @@ namespace ThermoLeaf.Tests
                 Series humi = h.Field<Chart>("chart1002").Series["湿度分布"];
                 Assert.Equal("100", humi.Points.Last().AxisLabel);
                 Assert.Equal(24, humi.Points[5].YValues[0]);
+            }
+        }
+
+        [Fact]
+        public void SkippedEmptyRecordKeepsTheCurveInTimeOrder()
+        {
+            using (Harness h = new Harness())
+            {
+                // 0.0 ℃ with no humidity counts as an empty record and is left out.
+                ShowReadings(h, 1);
+                h.Field<ComboBox>("comboBox1250").SelectedIndex = 1;
+
+                Series temp = h.Field<Chart>("chart1000").Series["温度"];
+                Assert.Equal(71, temp.Points.Count);
+                Assert.Equal(Start.AddHours(71).ToOADate(), temp.Points.Last().XValue);
+                Assert.Equal(temp.Points.Select(p => p.XValue).OrderBy(x => x), temp.Points.Select(p => p.XValue));
+                Assert.NotNull(h.Field<Chart>("chart1001").Series["温度分布"]);
             }
         }
 
