@@ -251,8 +251,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public void EndInit() { }
 
         // Points whose X values are all 0 (category labels) are placed by index, from 1.
+        private HashSet<Series> m_Indexed = new HashSet<Series>();
         private static bool Indexed(Series _s) { return _s.Points.All(p => p.XValue == 0); }
-        private static double X(Series _s, int _i) { return Indexed(_s) ? _i + 1 : _s.Points[_i].XValue; }
+        private double X(Series _s, int _i) { return m_Indexed.Contains(_s) ? _i + 1 : _s.Points[_i].XValue; }
         private List<Series> Shown() { return Series.Where(s => s.Points.Count > 0).ToList(); }
         private List<Series> Legended() { return Legends.Count > 0 ? Shown().Where(s => s.IsVisibleInLegend).ToList() : new List<Series>(); }
 
@@ -262,8 +263,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
             if (ChartAreas.Count == 0) return;
             ChartArea area = ChartAreas[0];
             List<Series> shown = Shown();
+            m_Indexed = new HashSet<Series>(shown.Where(Indexed));
             int left = 56 + (area.AxisY.Title != "" ? 22 : 0), top = 8 + Titles.Count * 22;
-            int right = 16 + (Legended().Count > 0 ? 80 : 0), bottom = 40 + (area.AxisX.Title != "" ? 20 : 0);
+            int right = 36 + (Legended().Count > 0 ? 64 : 0), bottom = 40 + (area.AxisX.Title != "" ? 20 : 0);
             m_Plot = new Rectangle(left, top, Math.Max(1, Width - left - right), Math.Max(1, Height - top - bottom));
             double xMin = shown.Count > 0 ? double.MaxValue : 0, xMax = shown.Count > 0 ? double.MinValue : 1, yMin = xMin, yMax = xMax;
             foreach (Series s in shown)
@@ -277,13 +279,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 }
                 if (s.ChartType == SeriesChartType.Column) { yMin = Math.Min(yMin, 0); yMax = Math.Max(yMax, 0); }
             }
-            double margin = shown.Any(Indexed) ? 0.5 : 0;
+            double margin = m_Indexed.Count > 0 ? 0.5 : 0;
             area.AxisX.Scale(xMin - margin, xMax + margin, m_Plot.Left, m_Plot.Right, false);
             area.AxisY.Scale(yMin, yMax, m_Plot.Bottom, m_Plot.Top, true);
         }
 
         // The line through the points, cut where it leaves the X range (X ascending).
-        private static List<PointF> Cut(Axis _x, Axis _y, Series _s, int _yIndex)
+        private List<PointF> Cut(Axis _x, Axis _y, Series _s, int _yIndex)
         {
             List<PointF> line = new List<PointF>();
             Func<int, double> y = i => _s.Points[i].YValues[Math.Min(_yIndex, _s.Points[i].YValues.Length - 1)];
@@ -370,7 +372,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 }
             }
             bool dates = shown.Any(s => s.XValueType == ChartValueType.DateTime);
-            DrawAxis(_g, area.AxisX, true, dates, shown.FirstOrDefault(Indexed));
+            DrawAxis(_g, area.AxisX, true, dates, shown.FirstOrDefault(m_Indexed.Contains));
             DrawAxis(_g, area.AxisY, false, false, null);
             GraphicsState state = _g.Save();
             _g.IntersectClip(m_Plot);
