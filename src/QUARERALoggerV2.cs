@@ -254,7 +254,7 @@ namespace ThermoLeaf
 
                 if (this.m_cFelica == null)
                 {
-                    this.m_cFelica = (Felica6)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("EE52CB63-B690-4266-8441-49825BF86AFB")));
+                    this.m_cFelica = new Felica6();
                 }
 
                 if (this.m_cFelica == null) ret = 1;
