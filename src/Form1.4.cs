@@ -658,8 +658,9 @@ namespace ThermoLeaf
 		// 様式２
 		private void button2084_Click(object sender, EventArgs e)
 		{
-			dateTimePicker2060.Text = textBox000.Text;	// TimeNow
-			dateTimePicker2061.Text = textBox000.Text;	// TimeNow
+			// Mono's DateTimePicker takes Text only in its custom format, so the time goes in as Value.
+			dateTimePicker2060.Value = DateTime.Parse(textBox000.Text);	// TimeNow
+			dateTimePicker2061.Value = DateTime.Parse(textBox000.Text);	// TimeNow
 		}
 		////////////////////////////////////////////////////////////////////////////////////////
 		public	void	GetTimeDiff(DateTime _EndT, DateTime _StartT, ref TimeSpan _Dt)
@@ -888,8 +889,8 @@ namespace ThermoLeaf
 						SetRadioButton(radioButton2074, true);
 					}
 
-					dateTimePicker2060.Text = m_Env_Write.StartTime.ToString();
-					dateTimePicker2061.Text = m_Env_Write.EndTime.ToString();
+					dateTimePicker2060.Value = m_Env_Write.StartTime;
+					dateTimePicker2061.Value = m_Env_Write.EndTime;
 					SetnumericUpDown(numericUpDown2062, m_Env_Write.Sampling.ToString());
 					SetnumericUpDown(numericUpDown2075, m_Env_Write.ThresholdTempHigh.ToString("0.0"));
 					SetnumericUpDown(numericUpDown2078, m_Env_Write.ThresholdTempLow.ToString("0.0"));
