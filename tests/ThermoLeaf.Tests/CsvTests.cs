@@ -1,0 +1,86 @@
+using System;
+using System.IO;
+using Xunit;
+
+namespace ThermoLeaf.Tests
+{
+    // 測定データ保存形式: the CSV that データ保存 writes, read back as セーブデータ読込み reads it.
+    public class CsvTests
+    {
+        [Theory]
+        [InlineData(0)] // date and time in one cell
+        [InlineData(1)] // date and time in separate cells
+        public void WrittenCsvReadsBackTheSameReadingsAndHistograms(int _format)
+        {
+            CMeasFile.Init();
+            var env = new QUARERALoggerV2.C_EnvironmentType
+            {
+                UsePlace = 7, Mode = 0, Sampling = 10, SampleCounter = 3, UserID = "00A1", Serial = "TL1",
+                StartTime = new DateTime(2026, 1, 2, 3, 0, 0), EndTime = new DateTime(2026, 1, 3, 3, 0, 0),
+                SettingTime = new DateTime(2026, 1, 1, 12, 0, 0), ThresholdTempHigh = 25.5, ThresholdTempLow = -5, ThresholdHumiHigh = 70, ThresholdHumiLow = 30,
+            };
+            var meas = new QUARERALoggerV2.C_MeasTempData[3];
+            for (int i = 0; i < 3; i++)
+            {
+                meas[i] = new QUARERALoggerV2.C_MeasTempData { Element1 = env.StartTime.AddMinutes(10 * i), Element2 = -1.5 + i, Element3 = 40 + i };
+            }
+            // More histogram rows than readings, so rows without a reading are written too.
+            var temp = new QUARERALoggerV2.C_HistTempData { EffectiveDataCount = 5 };
+            var humi = new QUARERALoggerV2.C_HistHumiData { EffectiveDataCount = 2 };
+            for (int i = 0; i < 5; i++)
+            {
+                temp.Element1[i] = -2 + i;
+                temp.Element2[i] = -1 + i;
+                temp.Element3[i] = i == 1 || i == 3 ? 1 : 0;
+            }
+            humi.Element1[0] = 30; humi.Element2[0] = 40; humi.Element3[0] = 0;
+            humi.Element1[1] = 40; humi.Element2[1] = 50; humi.Element3[1] = 3;
+
+            string file = Path.Combine(Path.GetTempPath(), "thermoleaf-csv-" + Guid.NewGuid().ToString("N") + ".csv");
+            int saved = CIniFile.m_MeasurementFormat;
+            try
+            {
+                CIniFile.m_MeasurementFormat = _format;
+                Assert.Equal(0, CMeasFile.MeasDataWriteOpen(file));
+                Assert.Equal(0, CMeasFile.MeasEnvWrite("題", "メモ", env));
+                for (int i = 0; i < 5; i++) Assert.Equal(0, CMeasFile.MeasDataWrite(i, 1, env, meas, temp, humi));
+                Assert.Equal(0, CMeasFile.WriteFileClose());
+                CIniFile.m_MeasurementFormat = 1 - _format; // the file's own layout is what counts
+
+                string title = "", memo = "";
+                var back = new QUARERALoggerV2.C_EnvironmentType();
+                Assert.Equal(0, CMeasFile.MeasDataReadOpen(file));
+                Assert.Equal(0, CMeasFile.MeasEnvRead(ref title, ref memo, ref back));
+                Assert.Equal(1, CMeasFile.MeasDataRead(0, 1000, ref back));
+                Assert.Equal(0, CMeasFile.ReadFileClose());
+
+                Assert.Equal(("題", "メモ", 7, "TL1", env.StartTime, 25.5), (title, memo, back.UsePlace, back.Serial, back.StartTime, back.ThresholdTempHigh));
+                Assert.Equal(3, back.SampleCounter);
+                for (int i = 0; i < 3; i++)
+                {
+                    var m = CMeasFile.m_cMeasTempData[i];
+                    Assert.Equal((meas[i].Element1, meas[i].Element2, meas[i].Element3), (m.Element1, m.Element2, m.Element3));
+                }
+                Assert.Equal(5, CMeasFile.m_cHistTempData.EffectiveDataCount);
+                Assert.Equal(2, CMeasFile.m_cHistHumiData.EffectiveDataCount);
+                for (int i = 0; i < 5; i++)
+                {
+                    Assert.Equal((temp.Element1[i], temp.Element2[i], temp.Element3[i]),
+                        (CMeasFile.m_cHistTempData.Element1[i], CMeasFile.m_cHistTempData.Element2[i], CMeasFile.m_cHistTempData.Element3[i]));
+                }
+                for (int i = 0; i < 2; i++)
+                {
+                    Assert.Equal((humi.Element1[i], humi.Element2[i], humi.Element3[i]),
+                        (CMeasFile.m_cHistHumiData.Element1[i], CMeasFile.m_cHistHumiData.Element2[i], CMeasFile.m_cHistHumiData.Element3[i]));
+                }
+            }
+            finally
+            {
+                CIniFile.m_MeasurementFormat = saved;
+                CMeasFile.WriteFileClose();
+                CMeasFile.ReadFileClose();
+                File.Delete(file);
+            }
+        }
+    }
+}
