@@ -246,6 +246,7 @@ namespace Fujita.FJTLoggerV2
         public bool SetTerms()
         {
             if (!Load()) return false;
+            SettingTime = DateTime.Now; // the logger notes when it was set
             foreach (string name in m_Terms)
             {
                 object v = GetType().GetProperty(name).GetValue(this);
