@@ -801,7 +801,8 @@ namespace ThermoLeaf
             try
             {
                 if (_Control.IsDisposed) return;
-                if (_Control.InvokeRequired)
+                // A hidden bar has no handle yet, and Mono's InvokeRequired then says false on any thread.
+                if (this.InvokeRequired)
                 {
                     this.Invoke((MethodInvoker)delegate() { SetProgressBar(_Control, _value, _visible); });
                 }
