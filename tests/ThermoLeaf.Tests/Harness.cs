@@ -21,6 +21,8 @@ namespace ThermoLeaf.Tests
         public readonly List<string> Dialogs = new List<string>();
         // What the next dialogs are answered with; when empty, OK (or Yes).
         public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+        // Fills in a dialog as a user would, before it is answered.
+        public Action<Form> Fill;
         private readonly Timer m_Watch = new Timer();
         private readonly HashSet<Form> m_Accepted = new HashSet<Form>();
 
@@ -50,6 +52,7 @@ namespace ThermoLeaf.Tests
                 string text = message != null ? (string)message.GetValue(f)
                     : string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t)));
                 Dialogs.Add(f.GetType().Name + ": " + text);
+                Fill?.Invoke(f);
                 DialogResult answer = Answers.Count > 0 ? Answers.Dequeue() : DefaultAnswer(f);
                 // A file dialog (Mono: a CommonDialog form) takes OK through its Open/Save button, with the file name it shows;
                 // if that leaves it open, it is closed with the answer as before.

@@ -12,7 +12,7 @@ namespace ThermoLeaf.Tests
         private const string LoggerFile = "thermoleaf-logger.txt";
 
         // The README's sample logger file, optionally with its recording period moved around now.
-        private static void PutSample(string _folder, bool _recording = false)
+        internal static void PutSample(string _folder, bool _recording = false)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "README.md"))) dir = Path.GetDirectoryName(dir);
@@ -27,10 +27,10 @@ namespace ThermoLeaf.Tests
             File.WriteAllLines(Path.Combine(_folder, LoggerFile), lines);
         }
 
-        private static string Text(Harness _h, string _name) { return _h.Field<Control>(_name).Text; }
+        internal static string Text(Harness _h, string _name) { return _h.Field<Control>(_name).Text; }
 
         // Clicks a button and pumps until the given text box shows the text.
-        private static void ClickUntil(Harness _h, string _button, string _box, string _text)
+        internal static void ClickUntil(Harness _h, string _button, string _box, string _text)
         {
             _h.Click(_button);
             Assert.True(_h.Pump(() => Text(_h, _box) == _text, 15000), _box + " shows '" + Text(_h, _box) + "'; dialogs: " + string.Join(" | ", _h.Dialogs));
