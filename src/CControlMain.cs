@@ -2041,7 +2041,7 @@ namespace ThermoLeaf
                     case 99:
                         m_Stareg[wki] = 100;
 
-                        m_Form1.m_GetBtn1100();
+                        m_Form1.m_GetBtn2083();
                         m_Form1.SetTextBox(m_Form1.textBox2002, "");
                         m_Form1.ActionDisp(2, m_LastErrorMessage, 0, false);
                         m_Form1.SetComStatesDisp(2, "失敗", m_異常色);

@@ -243,8 +243,7 @@ namespace ThermoLeaf
                 CLog.PutLine(1, LastErrorMessage);
                 return -1;
             }
-            dstStr = dstStr.Replace(" ", "");
-            dstStr = dstStr.Replace("\t", "");
+            dstStr = dstStr.Trim(' ', '\t');
             return 0;
         }
 

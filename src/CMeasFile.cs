@@ -103,9 +103,9 @@ namespace ThermoLeaf
                     m_sw.Write(WriteStr + "," + m_NewLineStr_C);
                 }
                 else{
-                    // Each memo line becomes its own cell, so "a\nb" gives the cells a and b after
-                    // the label, and MeasEnvRead joins them back with '\n'.
-                    var split = _MemoStr.Split('\n');
+                    // Each memo line becomes its own cell, so "a\nb" or "a\r\nb" gives the cells a and b
+                    // after the label, and MeasEnvRead joins them back with '\n'.
+                    var split = _MemoStr.Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.None);
                     for (i = 0; i < split.Length; i++){
                         WriteStr += "," + split[i];
                     }
@@ -187,10 +187,10 @@ namespace ThermoLeaf
             LoggerData.C_HistHumiData _cHistHumiData)
         {
             // Writes rows _offset through _offset+_number-1 as one CSV line each: reading cells,
-            // then temperature and humidity histogram cells from the same index. If the range lies
-            // within _cEnv.SampleCounter, readings are written. Otherwise rows carry only
-            // histogram cells with blank readings, provided the temperature histogram has enough
-            // entries. A null _cEnv or an unopened writer ends in the catch with -1.
+            // then temperature and humidity histogram cells from the same index. Rows within
+            // _cEnv.SampleCounter carry their readings. Rows past it carry only histogram cells
+            // with blank readings, provided the temperature histogram has enough entries. A null
+            // _cEnv or an unopened writer ends in the catch with -1.
             int iRet = 0;
             int i, iEndNo;
             int iEnvDataNo = 0;
@@ -278,8 +278,13 @@ namespace ThermoLeaf
                 else{
                     // Past SampleCounter only histogram rows remain, so the range is accepted when
                     // the temperature histogram alone covers it. A shorter humidity histogram pads
-                    // with blanks.
-                    if (_cHistTempData.EffectiveDataCount >= iEndNo){
+                    // with blanks. Rows of the range that still have readings are written first.
+                    if (_cHistTempData != null && _cHistTempData.EffectiveDataCount >= iEndNo){
+                        if (_offset < _cEnv.SampleCounter){
+                            iRet = MeasDataWrite(_offset, _cEnv.SampleCounter - _offset, _cEnv, _cMeasTempData, _cHistTempData, _cHistHumiData);
+                            if (iRet != 0) return iRet;
+                            return MeasDataWrite(_cEnv.SampleCounter, iEndNo - _cEnv.SampleCounter, _cEnv, _cMeasTempData, _cHistTempData, _cHistHumiData);
+                        }
                         iEnvDataNo = 1;
                         if (_cHistTempData != null){
                             iEnvDataNo |= 2;
@@ -339,7 +344,7 @@ namespace ThermoLeaf
                             m_sw.Write(WriteStr + m_NewLineStr_C);
                         }
                     }else{
-                        // Neither the sample count nor the temperature histogram reaches iEndNo,
+                        // Neither the sample count nor a temperature histogram reaches iEndNo,
                         // so nothing is written and 2 is returned.
                         iRet = 2;
                     }

@@ -104,7 +104,7 @@ namespace ThermoLeaf
                 {
                     this.Invoke(new MethodInvoker(() =>
                     {
-                        MyMessageBox(str1, str2, _BtnState, _Icon, null);
+                        MyMessageBox(str1, str2, _BtnState, _Icon, _Form);
                     }));
                 }
                 else
@@ -789,7 +789,7 @@ namespace ThermoLeaf
             int workingWidth;
             int workingHeight;
 
-            Bitmap bmp;
+            Bitmap bmp = null;
             Rectangle rect;
             System.Drawing.Imaging.ImageFormat _format = null;
 
@@ -831,6 +831,10 @@ namespace ThermoLeaf
             catch (Exception ex)
             {
                 CLog.PutLine(2, ex.Message, "button1302_Click");
+            }
+            finally
+            {
+                if (bmp != null) bmp.Dispose();
             }
         }
 

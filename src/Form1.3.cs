@@ -648,7 +648,7 @@ namespace ThermoLeaf
                         Draw_Chart1(iIndex);
 
                         // 最大、最小位置を決定するため、グラフの最大値最小値を描画
-                        chart1000_SetMaxMin(comboBox1250.SelectedIndex, 0, -1, m_Chart1000MinY_db, m_Chart1000MaxY_db);
+                        chart1000_SetMaxMin(iIndex, 0, -1, m_Chart1000MinY_db, m_Chart1000MaxY_db);
                     }
                 }
             }

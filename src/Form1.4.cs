@@ -133,7 +133,7 @@ namespace ThermoLeaf
 				{
 					Invoke(new MethodInvoker(delegate()
 					{
-						DispForm_Tab1(_Tab_Enable, _Chart_Visible, _B1100_Enable, _B1101_Enable, _B1210_Enable, _B1211_Enable, _B1211_Enable, _B1300_Enable, _B1301_Enable, _B1302_Enable);
+						DispForm_Tab1(_Tab_Enable, _Chart_Visible, _B1100_Enable, _B1101_Enable, _B1210_Enable, _B1211_Enable, _B1212_Enable, _B1300_Enable, _B1301_Enable, _B1302_Enable);
 					}));
 					return;
 				}
@@ -142,7 +142,7 @@ namespace ThermoLeaf
 				double dThresholdTemp2 = (double)0;
 				double dThresholdHumi1 = (double)0;
 				double dThresholdHumi2 = (double)0;
-				double dMaxTemp = (double)0;
+				double dMaxTemp = double.MinValue;
 				double dMinTemp = (double)255;
 				double dMaxHumi = (double)0;
 				double dMinHumi = (double)255;
@@ -199,9 +199,9 @@ namespace ThermoLeaf
 				}
 
 				// button1211
-				if (_B1212_Enable != -1)
+				if (_B1211_Enable != -1)
 				{
-					Boolean	bTemp = _B1212_Enable == 0 ? false : true;
+					Boolean	bTemp = _B1211_Enable == 0 ? false : true;
 					if (button1211.Enabled != bTemp) button1211.Enabled = bTemp;
 				}
 

@@ -281,6 +281,7 @@ namespace ThermoLeaf
                 else
                 {
                     CIniFile.m_AutoSave = 0;
+                    m_KankyouEdit = 1;
                 }
             }
             catch (Exception ex) { CLog.PutLine(2, ex.Message); }

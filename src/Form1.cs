@@ -398,19 +398,19 @@ namespace ThermoLeaf
                     case 1:
                         MyMessageBox("サーモリーフ・インターフェイス初期化エラー", "確認", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         Application.Exit();
-                        break;
+                        return;
                     case 2:
                         MyMessageBox("タイマクラス初期化エラー", "確認", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         Application.Exit();
-                        break;
+                        return;
                     case -1:
                         MyMessageBox("予期しないエラー", "確認", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         Application.Exit();
-                        break;
+                        return;
                     default:
                         MyMessageBox("予期しないエラー：" + ret.ToString(), "確認", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         Application.Exit();
-                        break;
+                        return;
                 }
 
                 i = 0;
@@ -449,7 +449,7 @@ namespace ThermoLeaf
 
                 if (m.Msg == 0x112)
                 {
-                    if ((int)m.WParam == 0xF060)
+                    if (((int)m.WParam & 0xFFF0) == 0xF060)
                     {
                         //closeが選択された
                         callret = KankyouChangeCheck();

@@ -925,9 +925,10 @@ namespace ThermoLeaf
 
                 row1.BeginEdit();
 
-                // Chart_Visible is true only when Mode equals 1; any other mode, 0 included, sets
-                // it to false. The axis and point rows below are filled in every case.
-                if (_form1.m_Env_Read.Mode == 1)
+                // Chart_Visible is false only when Mode equals 1 (temperature alone, no humidity);
+                // any other mode, 0 included, sets it to true. The axis and point rows below are
+                // filled in every case.
+                if (_form1.m_Env_Read.Mode != 1)
                 {
                     row1.Chart_Visible = true;
                 }

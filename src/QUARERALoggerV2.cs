@@ -930,6 +930,9 @@ namespace ThermoLeaf
                 }
 
                 Byte[] t2Data = new Byte[32];
+                // The decoder holds a double-byte character cut by a page's end and gives it whole to the next page.
+                System.Text.Decoder decoder = System.Text.Encoding.GetEncoding("shift_jis").GetDecoder();
+                char[] cData = new char[33];
                 for (i = 0; i < 8; i++)
                 {
                     for (j = 0; j < 32; j++)
@@ -937,7 +940,7 @@ namespace ThermoLeaf
                         t2Data[j] = tData[i * 32 + j];
                     }
                     this.m_cFelica.InfoPage = i;
-                    this.m_cFelica.InfoMessage = System.Text.Encoding.GetEncoding("shift_jis").GetString(t2Data, 0, 32);
+                    this.m_cFelica.InfoMessage = new string(cData, 0, decoder.GetChars(t2Data, 0, 32, cData, 0, false));
 
                     if (this.m_cFelica.SetInfo() == false)
                     {
@@ -1063,9 +1066,9 @@ namespace ThermoLeaf
                     for (i = 0; i < nCount; i++)
                     {
                         cHistTempData[i] = new C_HistTempData();
-                        cHistTempData[i].Element1 = this.m_cFelica.HistTempData[i, 0];
-                        cHistTempData[i].Element2 = this.m_cFelica.HistTempData[i, 1];
-                        cHistTempData[i].Element3 = this.m_cFelica.HistTempData[i, 2];
+                        cHistTempData[i].Element1[0] = this.m_cFelica.HistTempData[i, 0];
+                        cHistTempData[i].Element2[0] = this.m_cFelica.HistTempData[i, 1];
+                        cHistTempData[i].Element3[0] = this.m_cFelica.HistTempData[i, 2];
                     }
                 }
                 if (this.m_cFelica.HistHumiData.Length >= 3)
@@ -1077,9 +1080,9 @@ namespace ThermoLeaf
                     for (i = 0; i < nCount; i++)
                     {
                         cHistHumiData[i] = new C_HistHumiData();
-                        cHistHumiData[i].Element1 = this.m_cFelica.HistHumiData[i, 0];
-                        cHistHumiData[i].Element2 = this.m_cFelica.HistHumiData[i, 1];
-                        cHistHumiData[i].Element3 = this.m_cFelica.HistHumiData[i, 2];
+                        cHistHumiData[i].Element1[0] = this.m_cFelica.HistHumiData[i, 0];
+                        cHistHumiData[i].Element2[0] = this.m_cFelica.HistHumiData[i, 1];
+                        cHistHumiData[i].Element3[0] = this.m_cFelica.HistHumiData[i, 2];
                     }
                 }
             }

@@ -8,9 +8,10 @@ namespace ThermoLeaf.Tests
     public class CsvTests
     {
         [Theory]
-        [InlineData(0)] // date and time in one cell
-        [InlineData(1)] // date and time in separate cells
-        public void WrittenCsvReadsBackTheSameReadingsAndHistograms(int _format)
+        [InlineData(0, false)] // date and time in one cell
+        [InlineData(1, false)] // date and time in separate cells
+        [InlineData(0, true)] // readings and the histogram rows past them written in one call
+        public void WrittenCsvReadsBackTheSameReadingsAndHistograms(int _format, bool _oneCall)
         {
             CMeasFile.Init();
             var env = new QUARERALoggerV2.C_EnvironmentType
@@ -42,8 +43,9 @@ namespace ThermoLeaf.Tests
             {
                 CIniFile.m_MeasurementFormat = _format;
                 Assert.Equal(0, CMeasFile.MeasDataWriteOpen(file));
-                Assert.Equal(0, CMeasFile.MeasEnvWrite("題", "メモ", env));
-                for (int i = 0; i < 5; i++) Assert.Equal(0, CMeasFile.MeasDataWrite(i, 1, env, meas, temp, humi));
+                Assert.Equal(0, CMeasFile.MeasEnvWrite("題", "メモ\r\n二行目", env));
+                if (_oneCall) Assert.Equal(0, CMeasFile.MeasDataWrite(0, 5, env, meas, temp, humi));
+                else for (int i = 0; i < 5; i++) Assert.Equal(0, CMeasFile.MeasDataWrite(i, 1, env, meas, temp, humi));
                 Assert.Equal(0, CMeasFile.WriteFileClose());
                 CIniFile.m_MeasurementFormat = 1 - _format; // the file's own layout is what counts
 
@@ -54,7 +56,7 @@ namespace ThermoLeaf.Tests
                 Assert.Equal(1, CMeasFile.MeasDataRead(0, 1000, ref back));
                 Assert.Equal(0, CMeasFile.ReadFileClose());
 
-                Assert.Equal(("題", "メモ", 7, "TL1", env.StartTime, 25.5), (title, memo, back.UsePlace, back.Serial, back.StartTime, back.ThresholdTempHigh));
+                Assert.Equal(("題", "メモ\n二行目", 7, "TL1", env.StartTime, 25.5), (title, memo, back.UsePlace, back.Serial, back.StartTime, back.ThresholdTempHigh));
                 Assert.Equal(3, back.SampleCounter);
                 for (int i = 0; i < 3; i++)
                 {

@@ -62,6 +62,44 @@ namespace ThermoLeaf.Tests
         }
 
         [Fact]
+        public void ReadingAFreezerShowsItsHighestTemperatureBelowZero()
+        {
+            using (Harness h = new Harness(f =>
+            {
+                PutSample(f);
+                string file = Path.Combine(f, LoggerFile);
+                File.WriteAllLines(file, File.ReadAllLines(file).Select(l => l.Split(',')).Select(c => c.Length == 3 ? c[0] + ",-" + c[1] + "," + c[2] : c[0]));
+            }))
+            {
+                ClickUntil(h, "button1100", "textBox1050", "データ取得完了");
+                Assert.Equal("-17.4℃", Text(h, "textBox1354"));
+                Assert.Equal("-23.5℃", Text(h, "textBox1355"));
+            }
+        }
+
+        [Fact]
+        public void HistoryReadGivesEachBinOfTheLogger()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "thermoleaf-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            PutSample(folder);
+            Environment.CurrentDirectory = folder;
+            QUARERALoggerV2 logger = new QUARERALoggerV2();
+            QUARERALoggerV2.C_EnvironmentType env = null;
+            QUARERALoggerV2.C_MeasTempData[] meas = null;
+            QUARERALoggerV2.C_HistTempData[] temp = null;
+            QUARERALoggerV2.C_HistHumiData[] humi = null;
+            Assert.Equal(0, logger.Init());
+            Assert.Equal(0, logger.ConditionRead(ref env));
+            Assert.Equal(0, logger.MeasRead(ref meas));
+            Assert.Equal(0, logger.HistoryRead(ref temp, ref humi));
+            logger.UnInit();
+            Assert.Equal((125, 10), (temp.Length, humi.Length));
+            Assert.Equal((17.0, 18.0, 5L), (temp[57].Element1[0], temp[57].Element2[0], temp[57].Element3[0]));
+            Assert.Equal((40.0, 50.0, 10L), (humi[4].Element1[0], humi[4].Element2[0], humi[4].Element3[0]));
+        }
+
+        [Fact]
         public void WithoutALoggerReadingSaysTheSerialCouldNotBeRead()
         {
             using (Harness h = new Harness())
@@ -112,7 +150,8 @@ namespace ThermoLeaf.Tests
         private static void FillSetup(Harness _h, DateTime _start)
         {
             _h.Field<TextBox>("textBox2050").Text = "第2倉庫";
-            _h.Field<TextBox>("textBox2052").Text = "扉の上";
+            // The 12th character's two bytes lie on both sides of a 32-byte memo page's end.
+            _h.Field<TextBox>("textBox2052").Text = "a扉の上の棚に温湿度計を設置";
             _h.Field<TextBox>("textBox2051").Text = "202";
             _h.Field<TextBox>("textBox2054").Text = "BEEF";
             _h.Field<RadioButton>("radioButton2056").Checked = true;
@@ -150,7 +189,7 @@ namespace ThermoLeaf.Tests
 
                 ClickUntil(h, "button2083", "textBox2002", "測定待機中");
                 Assert.Equal("第2倉庫", Text(h, "textBox2050"));
-                Assert.Equal("扉の上", Text(h, "textBox2052"));
+                Assert.Equal("a扉の上の棚に温湿度計を設置", Text(h, "textBox2052"));
                 Assert.Equal("202", Text(h, "textBox2051"));
                 Assert.Equal("BEEF", Text(h, "textBox2054"));
                 Assert.True(h.Field<RadioButton>("radioButton2056").Checked);

@@ -74,6 +74,7 @@ namespace ThermoLeaf.Tests
                 Assert.Equal(24L, Source(report2, "DataSet2002D").Rows.Cast<DataRow>().Sum(r => (long)r["Line1_DataY"]));
                 Assert.Equal("23.5℃", Source(report2, "DataSet2001").Rows[4]["温度データ"]);
                 Assert.Equal(24, Source(report1, "DataSet1002D").Rows.Count);
+                Assert.True((bool)Source(report1, "DataSet1003").Rows[0]["Chart_Visible"]); // the sample records humidity
                 Assert.Equal("18.2", Source(report1, "DataSet1004").Rows[0]["温度Row1"]);
                 Assert.DoesNotContain(h.Dialogs, d => d.Contains("失敗"));
 

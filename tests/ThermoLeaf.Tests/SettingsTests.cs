@@ -21,14 +21,14 @@ namespace ThermoLeaf.Tests
         {
             using (Harness h = new Harness())
             {
-                Save(h, 50, -10, "倉庫A");
+                Save(h, 50, -10, "倉庫 A");
                 Assert.Contains(h.Dialogs, d => d.Contains("正常に保存されました"));
 
                 CIniFile.DefaultValueSet();
                 Assert.Equal(0, CIniFile.loadIniFile());
                 Assert.Equal(500, CIniFile.m_TempMax);
                 Assert.Equal(-100, CIniFile.m_TempMin);
-                Assert.Equal("倉庫A", CIniFile.m_Title);
+                Assert.Equal("倉庫 A", CIniFile.m_Title);
             }
         }
 

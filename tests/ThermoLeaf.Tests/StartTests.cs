@@ -37,7 +37,10 @@ namespace ThermoLeaf.Tests
         {
             using (Harness h = new Harness())
             {
-                h.Form.m_KankyouEdit = 1;
+                // 自動保存 turned on and saved, then turned off again.
+                h.Field<CheckBox>("checkBox3008").Checked = true;
+                h.Form.m_KankyouEdit = 0;
+                h.Field<CheckBox>("checkBox3008").Checked = false;
                 h.Answers.Enqueue(DialogResult.No);
                 h.Click("終了XToolStripMenuItem");
                 h.Pump(200);
