@@ -82,7 +82,7 @@ namespace ThermoLeaf
                 catch (System.Exception ex)
                 {
                     ret = 1;
-                    CLog.PutLine(2, ex.Message);
+                    CLog.PutLine(CLog._ERROR_C, ex.Message);
                     return ret;
                 }
 
@@ -93,7 +93,7 @@ namespace ThermoLeaf
                 catch (System.Exception ex)
                 {
                     ret = 2;
-                    CLog.PutLine(2, ex.Message);
+                    CLog.PutLine(CLog._ERROR_C, ex.Message);
                     return ret;
                 }
 
@@ -107,7 +107,7 @@ namespace ThermoLeaf
             {
                 //異常終了
                 ret = -1;
-                CLog.PutLine(2, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
             }
             finally
             {
@@ -136,7 +136,7 @@ namespace ThermoLeaf
             {
                 //異常終了
                 ret = -1;
-                CLog.PutLine(2, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
             }
             finally
             {
@@ -203,7 +203,7 @@ namespace ThermoLeaf
             }
             catch (System.Exception ex)
             {
-                CLog.PutLine(2, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
             }
         }
 
@@ -243,8 +243,8 @@ namespace ThermoLeaf
                                         m_LastErrorMessage = "サーモリーフ・インターフェイス作成失敗:[" + ret.ToString() + "]";
                                         break;
                                 }
-                                CLog.PutLine(1, m_LastErrorMessage);
-                                m_Form1.MyErrorMessageBox(1, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                CLog.PutLine(CLog._WARNING_C, m_LastErrorMessage);
+                                m_Form1.MyErrorMessageBox(CLog._WARNING_C, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 m_Stareg[wki] = 99;
 
                                 return;
@@ -274,8 +274,8 @@ namespace ThermoLeaf
                         {
                             m_LastErrorNumber = m_ThermoLeaf.m_cFelica.ResultCode;
                             m_LastErrorMessage = "サーモリーフ・シリアル番号取得失敗:[" + m_LastErrorNumber.ToString() + "]";
-                            CLog.PutLine(1, m_LastErrorMessage);
-                            m_Form1.MyErrorMessageBox(1, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            CLog.PutLine(CLog._WARNING_C, m_LastErrorMessage);
+                            m_Form1.MyErrorMessageBox(CLog._WARNING_C, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             m_Stareg[wki] = 99;
                             return;
                         }
@@ -300,8 +300,8 @@ namespace ThermoLeaf
                                 case 3:
                                     break;
                             }
-                            CLog.PutLine(1, m_LastErrorMessage);
-                            m_Form1.MyErrorMessageBox(1, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            CLog.PutLine(CLog._WARNING_C, m_LastErrorMessage);
+                            m_Form1.MyErrorMessageBox(CLog._WARNING_C, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             m_Stareg[wki] = 99;
 
                             return;
@@ -335,7 +335,7 @@ namespace ThermoLeaf
                                     break;
                             }
 
-                            CLog.PutLine(1, m_LastErrorMessage);
+                            CLog.PutLine(CLog._WARNING_C, m_LastErrorMessage);
                             m_Form1.MyMessageBox(m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             m_Stareg[wki] = 99;
 
@@ -350,7 +350,7 @@ namespace ThermoLeaf
                         {
                             m_LastErrorNumber = m_ThermoLeaf.m_cFelica.ResultCode;
                             m_LastErrorMessage = "サーモリーフ・測定データ取得開始失敗:[" + m_LastErrorNumber.ToString() + "]";
-                            CLog.PutLine(1, m_LastErrorMessage);
+                            CLog.PutLine(CLog._WARNING_C, m_LastErrorMessage);
                             m_Form1.MyMessageBox(m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             m_Stareg[wki] = 99;
                             return;
@@ -386,7 +386,7 @@ namespace ThermoLeaf
                         {
                             m_LastErrorNumber = m_ThermoLeaf.m_cFelica.ResultCode;
                             m_LastErrorMessage = "サーモリーフ・測定データ取得失敗：[" + m_LastErrorNumber.ToString() + "]";
-                            m_Form1.MyErrorMessageBox(1, m_LastErrorMessage, "確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                            m_Form1.MyErrorMessageBox(CLog._WARNING_C, m_LastErrorMessage, "確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                             m_Stareg[wki] = 99;
                             return;
                         }
@@ -396,7 +396,7 @@ namespace ThermoLeaf
                         {
                             m_LastErrorNumber = 0;
                             m_LastErrorMessage = "サーモリーフ・測定データ取得タイムアウト";
-                            m_Form1.MyErrorMessageBox(1, m_LastErrorMessage, "確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                            m_Form1.MyErrorMessageBox(CLog._WARNING_C, m_LastErrorMessage, "確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                             m_Stareg[wki] = 99;
                             return;
                         }
@@ -573,7 +573,7 @@ namespace ThermoLeaf
             {
                 m_LastErrorNumber = -1;
                 m_LastErrorMessage = "データ取得失敗:[-1]";
-                CLog.PutLine(2, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
                 m_Form1.ActionDisp(1, m_LastErrorMessage, 0, false);
 
                 m_Stareg[wki] = 99;
@@ -637,7 +637,7 @@ namespace ThermoLeaf
                                 default:
                                     break;
                             }
-                            CLog.PutLine(1, wkbuff);
+                            CLog.PutLine(CLog._WARNING_C, wkbuff);
                             m_Form1.MyMessageBox(wkbuff, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             m_Stareg[wki] = 99;
                             return;
@@ -673,7 +673,7 @@ namespace ThermoLeaf
                                 case 6:
                                     break;
                             }
-                            CLog.PutLine(1, wkbuff);
+                            CLog.PutLine(CLog._WARNING_C, wkbuff);
                             m_Form1.MyMessageBox(wkbuff, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             m_Stareg[wki] = 99;
                             return;
@@ -721,7 +721,7 @@ namespace ThermoLeaf
                                     {
                                         loopV = false;
                                         wkbuff = "サーモリーフ・データリードエラー:[" + CMeasFile.LastErrorMessage + "]";
-                                        CLog.PutLine(1, wkbuff);
+                                        CLog.PutLine(CLog._WARNING_C, wkbuff);
                                         m_Form1.MyMessageBox(wkbuff, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                         m_Stareg[wki] = 99;
                                         return;
@@ -748,7 +748,7 @@ namespace ThermoLeaf
                                     break;
                             }
 
-                            CLog.PutLine(1, wkbuff);
+                            CLog.PutLine(CLog._WARNING_C, wkbuff);
                             m_Form1.MyMessageBox(wkbuff, "確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                             m_Stareg[wki] = 99;
                             return;
@@ -810,7 +810,7 @@ namespace ThermoLeaf
                                     wkbuff += "[" + ret + "]";
                                     break;
                             }
-                            CLog.PutLine(1, wkbuff);
+                            CLog.PutLine(CLog._WARNING_C, wkbuff);
                             m_Form1.MyMessageBox(wkbuff, "確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                         }
                         m_Form1.SetTextBox(m_Form1.textBox1050, "セーブデータ読込み失敗");
@@ -832,7 +832,7 @@ namespace ThermoLeaf
             }
             catch (System.Exception ex)
             {
-                CLog.PutLine(2, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
                 m_Stareg[wki] = 99;
             }
         }
@@ -879,8 +879,8 @@ namespace ThermoLeaf
                                         m_LastErrorMessage = "サーモリーフ・インターフェイス作成失敗:[" + ret.ToString() + "]";
                                         break;
                                 }
-                                CLog.PutLine(1, m_LastErrorMessage);
-                                m_Form1.MyErrorMessageBox(1, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                CLog.PutLine(CLog._WARNING_C, m_LastErrorMessage);
+                                m_Form1.MyErrorMessageBox(CLog._WARNING_C, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 m_Stareg[wki] = 99;
 
                                 return;
@@ -901,7 +901,7 @@ namespace ThermoLeaf
                         {
                             m_LastErrorNumber = m_ThermoLeaf.m_cFelica.ResultCode;
                             m_LastErrorMessage = "サーモリーフ・シリアル番号取得失敗:[" + m_LastErrorNumber.ToString() + "]";
-                            m_Form1.MyErrorMessageBox(1, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            m_Form1.MyErrorMessageBox(CLog._WARNING_C, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             m_ThermoLeaf.UnInit();
                             // ボタン押した時の状態に戻す
                             m_Stareg[wki] = 99;
@@ -928,8 +928,8 @@ namespace ThermoLeaf
                                 case 3:
                                     break;
                             }
-                            CLog.PutLine(1, m_LastErrorMessage);
-                            m_Form1.MyErrorMessageBox(1, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            CLog.PutLine(CLog._WARNING_C, m_LastErrorMessage);
+                            m_Form1.MyErrorMessageBox(CLog._WARNING_C, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             m_Stareg[wki] = 99;
 
                             return;
@@ -943,7 +943,7 @@ namespace ThermoLeaf
                             {
                                 m_LastErrorMessage = "測定中止が失敗しました。";
                                 m_LastErrorMessage = m_LastErrorMessage + "," + m_ThermoLeaf.m_cFelica.ResultCode.ToString();
-                                m_Form1.MyErrorMessageBox(1, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                m_Form1.MyErrorMessageBox(CLog._WARNING_C, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                                 m_Stareg[wki] = 99;
                                 return;
@@ -951,7 +951,7 @@ namespace ThermoLeaf
                         }
 
                         m_LastErrorMessage = "測定を中止しました。";
-                        m_Form1.MyErrorMessageBox(1, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        m_Form1.MyErrorMessageBox(CLog._WARNING_C, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                         string SystemFlg;
                         SystemFlg = "記録停止";
@@ -976,7 +976,7 @@ namespace ThermoLeaf
             }
             catch (System.Exception ex)
             {
-                CLog.PutLine(2, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
                 m_Stareg[wki] = 99;
             }
         }
@@ -1023,8 +1023,8 @@ namespace ThermoLeaf
                                         m_LastErrorMessage = "サーモリーフ・インターフェイス作成失敗:[" + ret.ToString() + "]";
                                         break;
                                 }
-                                CLog.PutLine(1, m_LastErrorMessage);
-                                m_Form1.MyErrorMessageBox(1, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                CLog.PutLine(CLog._WARNING_C, m_LastErrorMessage);
+                                m_Form1.MyErrorMessageBox(CLog._WARNING_C, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 m_Stareg[wki] = 99;
 
                                 return;
@@ -1044,7 +1044,7 @@ namespace ThermoLeaf
                         {
                             m_LastErrorNumber = m_ThermoLeaf.m_cFelica.ResultCode;
                             m_LastErrorMessage = "サーモリーフ・シリアル番号取得失敗:[" + m_LastErrorNumber.ToString() + "]";
-                            m_Form1.MyErrorMessageBox(1, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            m_Form1.MyErrorMessageBox(CLog._WARNING_C, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             m_ThermoLeaf.UnInit();
                             // ボタン押した時の状態に戻す
                             m_Stareg[wki] = 99;
@@ -1071,8 +1071,8 @@ namespace ThermoLeaf
                                 case 3:
                                     break;
                             }
-                            CLog.PutLine(1, m_LastErrorMessage);
-                            m_Form1.MyErrorMessageBox(1, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            CLog.PutLine(CLog._WARNING_C, m_LastErrorMessage);
+                            m_Form1.MyErrorMessageBox(CLog._WARNING_C, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             m_Stareg[wki] = 99;
 
                             return;
@@ -1115,13 +1115,13 @@ namespace ThermoLeaf
                             return;
                         }
 
-                        m_Form1.MyErrorMessageBox(1, "データ消去しました。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        m_Form1.MyErrorMessageBox(CLog._WARNING_C, "データ消去しました。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         m_Stareg[wki] = 100;
                         break;
 
                     case 99:
                         m_Form1.SetTextBox(m_Form1.textBox1002, null);
-                        m_Form1.MyErrorMessageBox(1, "データ消去が失敗しました。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        m_Form1.MyErrorMessageBox(CLog._WARNING_C, "データ消去が失敗しました。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         m_Stareg[wki] = 100;
                         break;
 
@@ -1134,7 +1134,7 @@ namespace ThermoLeaf
             }
             catch (System.Exception ex)
             {
-                CLog.PutLine(2, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
                 m_Stareg[wki] = 99;
             }
         }
@@ -1214,7 +1214,7 @@ namespace ThermoLeaf
                             else
                             {
                                 string Messege = "サーモリーフ・データ保存エラー: Create()";
-                                CLog.PutLine(1, Messege);
+                                CLog.PutLine(CLog._WARNING_C, Messege);
                                 m_Form1.MyMessageBox(Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 m_Stareg[wki] = 99;
                                 return;
@@ -1230,7 +1230,7 @@ namespace ThermoLeaf
                         else
                         {
                             string Messege = "サーモリーフ・データ保存エラー:MeasEnvWrite()";
-                            CLog.PutLine(1, Messege);
+                            CLog.PutLine(CLog._WARNING_C, Messege);
                             m_Form1.MyMessageBox(Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             m_Stareg[wki] = 99;
                             return;
@@ -1250,7 +1250,7 @@ namespace ThermoLeaf
                             if (CMeasFile.MeasDataWrite(i, 1, m_Form1.m_Env_Read, m_Form1.m_cMeasTempData, m_Form1.m_cHistTempData, m_Form1.m_cHistHumiData) != 0)
                             {
                                 string Messege = "サーモリーフ・データ保存エラー: MeasDataWrite()";
-                                CLog.PutLine(1, Messege);
+                                CLog.PutLine(CLog._WARNING_C, Messege);
                                 m_Form1.MyMessageBox(Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 m_Stareg[wki] = 99;
                                 return;
@@ -1269,7 +1269,7 @@ namespace ThermoLeaf
                         if (CMeasFile.WriteFileClose() != 0)
                         {
                             string Messege = "サーモリーフ・データ保存エラー: WriteFileClose()";
-                            CLog.PutLine(1, Messege);
+                            CLog.PutLine(CLog._WARNING_C, Messege);
                             m_Form1.MyMessageBox(Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             m_Stareg[wki] = 99;
                             return;
@@ -1298,7 +1298,7 @@ namespace ThermoLeaf
                         if (CMeasFile.WriteFileClose() != 0)
                         {
                             string Messege = "サーモリーフ・データ保存エラー: WriteFileClose()";
-                            CLog.PutLine(1, Messege);
+                            CLog.PutLine(CLog._WARNING_C, Messege);
                             m_Form1.MyMessageBox(Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         m_Stareg[wki] = 100;
@@ -1313,7 +1313,7 @@ namespace ThermoLeaf
             }
             catch (System.Exception ex)
             {
-                CLog.PutLine(2, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
                 m_Stareg[wki] = 99;
             }
         }
@@ -1345,7 +1345,7 @@ namespace ThermoLeaf
             }
             catch (System.Exception ex)
             {
-                CLog.PutLine(2, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
                 m_Stareg[wki] = 99;
             }
         }
@@ -1377,7 +1377,7 @@ namespace ThermoLeaf
             }
             catch (System.Exception ex)
             {
-                CLog.PutLine(2, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
                 m_Stareg[wki] = 99;
             }
         }
@@ -1405,7 +1405,7 @@ namespace ThermoLeaf
             }
             catch (System.Exception ex)
             {
-                CLog.PutLine(2, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
             }
         }
 
@@ -1453,7 +1453,7 @@ namespace ThermoLeaf
                                         break;
                                 }
 
-                                CLog.PutLine(1, Messege);
+                                CLog.PutLine(CLog._WARNING_C, Messege);
 
                                 m_Form1.MyMessageBox(Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 return;
@@ -1471,7 +1471,7 @@ namespace ThermoLeaf
                         {
                             m_LastErrorNumber = m_ThermoLeaf.m_cFelica.ResultCode;
                             m_LastErrorMessage = "サーモリーフ・シリアル番号取得失敗:[" + m_LastErrorNumber.ToString() + "]";
-                            m_Form1.MyErrorMessageBox(1, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            m_Form1.MyErrorMessageBox(CLog._WARNING_C, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             m_Stareg[wki] = 99;
                             return;
                         }
@@ -1496,7 +1496,7 @@ namespace ThermoLeaf
                                 case 3:
                                     break;
                             }
-                            CLog.PutLine(1, Messege);
+                            CLog.PutLine(CLog._WARNING_C, Messege);
                             m_Form1.MyMessageBox(Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             m_Stareg[wki] = 99;
                             return;
@@ -1529,7 +1529,7 @@ namespace ThermoLeaf
                                     break;
                             }
 
-                            CLog.PutLine(1, Messege);
+                            CLog.PutLine(CLog._WARNING_C, Messege);
                             m_Form1.MyMessageBox(Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             m_Stareg[wki] = 99;
 
@@ -1548,7 +1548,7 @@ namespace ThermoLeaf
                                 Messege = "サーモリーフ・測定中止失敗:[" + m_ThermoLeaf.m_cFelica.ResultMessage + "]";
                                 Messege = Messege + "," + m_ThermoLeaf.m_cFelica.ResultCode.ToString();
 
-                                CLog.PutLine(1, Messege);
+                                CLog.PutLine(CLog._WARNING_C, Messege);
                                 m_Form1.MyMessageBox(Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 m_Stareg[wki] = 99;
                                 return;
@@ -1565,7 +1565,7 @@ namespace ThermoLeaf
                         if (int.TryParse(m_Form1.textBox2051.Text, out envRecd2.UsePlace) == false)
                         {
                             Messege = "No.の入力が正しくありません。\n\r半角数字5桁以内を入力してください。";
-                            m_Form1.MyErrorMessageBox(1, Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            m_Form1.MyErrorMessageBox(CLog._WARNING_C, Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                             m_Form1.FormControlFocus(m_Form1.textBox2051);
                             m_Stareg[wki] = 99;
@@ -1577,7 +1577,7 @@ namespace ThermoLeaf
                         if (num == false)
                         {
                             Messege = "ユーザーIDの値が正しくありません。\n\r入力内容を再度確認してください。";
-                            m_Form1.MyErrorMessageBox(1, Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            m_Form1.MyErrorMessageBox(CLog._WARNING_C, Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                             m_Form1.FormControlFocus(m_Form1.textBox2054);
                             m_Stareg[wki] = 99;
@@ -1642,7 +1642,7 @@ namespace ThermoLeaf
                         if (timediff < 3)
                         {
                             Messege = "開始時間の値が正しくありません。\n\r入力内容を再度確認してください。";
-                            m_Form1.MyErrorMessageBox(1, Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            m_Form1.MyErrorMessageBox(CLog._WARNING_C, Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                             m_Form1.FormControlFocus(m_Form1.dateTimePicker2060);
                             m_Stareg[wki] = 99;
@@ -1653,7 +1653,7 @@ namespace ThermoLeaf
                         if (envRecd2.StartTime == envRecd2.EndTime)
                         {
                             Messege = "終了時間の値が正しくありません。\n\r入力内容を再度確認してください。";
-                            m_Form1.MyErrorMessageBox(1, Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            m_Form1.MyErrorMessageBox(CLog._WARNING_C, Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                             m_Form1.FormControlFocus(m_Form1.dateTimePicker2061);
                             m_Stareg[wki] = 99;
@@ -1662,7 +1662,7 @@ namespace ThermoLeaf
                         if (envRecd2.StartTime > envRecd2.EndTime)
                         {
                             Messege = "終了時間の値が正しくありません。\n\r入力内容を再度確認してください。";
-                            m_Form1.MyErrorMessageBox(1, Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            m_Form1.MyErrorMessageBox(CLog._WARNING_C, Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                             m_Form1.FormControlFocus(m_Form1.dateTimePicker2061);
                             m_Stareg[wki] = 99;
@@ -1691,7 +1691,7 @@ namespace ThermoLeaf
                         if (envRecd2.ThresholdTempHigh <= envRecd2.ThresholdTempLow)
                         {
                             Messege = "温度許容値の値が正しくありません。\n\r入力内容を再度確認してください。";
-                            m_Form1.MyErrorMessageBox(1, Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            m_Form1.MyErrorMessageBox(CLog._WARNING_C, Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                             m_Form1.FormControlFocus(m_Form1.numericUpDown2075);
                             m_Stareg[wki] = 99;
@@ -1716,7 +1716,7 @@ namespace ThermoLeaf
                             || (100 <= envRecd2.ThresholdHumiHigh))
                         {
                             Messege = "湿度許容値の値が正しくありません。\n\r入力内容を再度確認してください。";
-                            m_Form1.MyErrorMessageBox(1, Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            m_Form1.MyErrorMessageBox(CLog._WARNING_C, Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                             m_Form1.FormControlFocus(m_Form1.numericUpDown2076);
                             m_Stareg[wki] = 99;
@@ -1766,7 +1766,7 @@ namespace ThermoLeaf
                                     break;
                             }
 
-                            m_Form1.MyErrorMessageBox(1, Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            m_Form1.MyErrorMessageBox(CLog._WARNING_C, Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             m_Stareg[wki] = 99;
                             return;
                         }
@@ -1801,7 +1801,7 @@ namespace ThermoLeaf
                                     break;
                             }
 
-                            m_Form1.MyErrorMessageBox(1, Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            m_Form1.MyErrorMessageBox(CLog._WARNING_C, Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             m_Stareg[wki] = 99;
                             return;
                         }
@@ -1870,7 +1870,7 @@ namespace ThermoLeaf
             }
             catch (System.Exception ex)
             {
-                CLog.PutLine(2, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
                 m_Stareg[wki] = 99;
             }
         }
@@ -1913,7 +1913,7 @@ namespace ThermoLeaf
                                         break;
                                 }
 
-                                m_Form1.MyErrorMessageBox(1, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                m_Form1.MyErrorMessageBox(CLog._WARNING_C, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 m_Stareg[wki] = 99;
 
                                 return;
@@ -1936,7 +1936,7 @@ namespace ThermoLeaf
                         {
                             m_LastErrorNumber = m_ThermoLeaf.m_cFelica.ResultCode;
                             m_LastErrorMessage = "サーモリーフ・シリアル番号取得失敗:[" + m_LastErrorNumber.ToString() + "]";
-                            m_Form1.MyErrorMessageBox(1, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            m_Form1.MyErrorMessageBox(CLog._WARNING_C, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             m_Stareg[wki] = 99;
                             return;
                         }
@@ -1960,7 +1960,7 @@ namespace ThermoLeaf
                                 case 3:
                                     break;
                             }
-                            m_Form1.MyErrorMessageBox(1, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            m_Form1.MyErrorMessageBox(CLog._WARNING_C, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             m_Stareg[wki] = 99;
                             return;
                         }
@@ -1994,7 +1994,7 @@ namespace ThermoLeaf
                                     break;
                             }
 
-                            CLog.PutLine(1, m_LastErrorMessage);
+                            CLog.PutLine(CLog._WARNING_C, m_LastErrorMessage);
                             m_Form1.MyMessageBox(m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             m_Stareg[wki] = 99;
 
@@ -2063,7 +2063,7 @@ namespace ThermoLeaf
             }
             catch (System.Exception ex)
             {
-                CLog.PutLine(2, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
                 m_Form1.ActionDisp(2, "データ取得失敗", 0, false);
                 m_Stareg[wki] = 99;
             }
@@ -2128,7 +2128,7 @@ namespace ThermoLeaf
             }
             catch (System.Exception ex)
             {
-                CLog.PutLine(2, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
             }
         }
 
@@ -2168,7 +2168,7 @@ namespace ThermoLeaf
                             if (ret1 != 0)
                             {
                                 string Messege = "環境設定、保存エラー:[" + ret1 + "]";
-                                m_Form1.MyErrorMessageBox(1, Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                m_Form1.MyErrorMessageBox(CLog._WARNING_C, Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 m_Stareg[wki] = 99;
                                 return;
                             }
@@ -2194,7 +2194,7 @@ namespace ThermoLeaf
             }
             catch (System.Exception ex)
             {
-                CLog.PutLine(2, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
                 m_Stareg[wki] = 99;
             }
         }

@@ -224,7 +224,7 @@ namespace ThermoLeaf
             catch (Exception E)
             {
                 rtn = -1;
-                CLog.PutLine(2, E.Message);
+                CLog.PutLine(CLog._ERROR_C, E.Message);
             }
 
             return rtn;
@@ -240,7 +240,7 @@ namespace ThermoLeaf
             {
                 dstStr = null;
                 LastErrorMessage = m_iniFileName + " [" + lpAppName + "] " + lpKeyName + "の記述に間違いがあります。";
-                CLog.PutLine(1, LastErrorMessage);
+                CLog.PutLine(CLog._WARNING_C, LastErrorMessage);
                 return -1;
             }
             dstStr = dstStr.Trim(' ', '\t');
@@ -265,14 +265,14 @@ namespace ThermoLeaf
             {
                 rtn = -1;
                 LastErrorMessage = m_iniFileName + " [" + lpAppName + "] " + lpKeyName + "の記述に間違いがあります。";
-                CLog.PutLine(2, LastErrorMessage);
+                CLog.PutLine(CLog._ERROR_C, LastErrorMessage);
             }
 
             if (Int32.TryParse(tmpStr, out dstData) == false)
             {
                 rtn = 1;
                 LastErrorMessage = m_iniFileName + " [" + lpAppName + "] " + lpKeyName + "の記述に間違いがあります。";
-                CLog.PutLine(1, LastErrorMessage);
+                CLog.PutLine(CLog._WARNING_C, LastErrorMessage);
             }
 
             return rtn;
@@ -295,7 +295,7 @@ namespace ThermoLeaf
                     {
                         rtn = -1;
                         LastErrorMessage = m_SaveFolder + "\n\r" + "フォルダ作成失敗" + "\n\r" + E.Message;
-                        CLog.PutLine(2, LastErrorMessage);
+                        CLog.PutLine(CLog._ERROR_C, LastErrorMessage);
                     }
 
                     if (rtn != 0)
@@ -383,7 +383,7 @@ namespace ThermoLeaf
             catch (Exception E)
             {
                 rtn = -1;
-                CLog.PutLine(2, E.Message);
+                CLog.PutLine(CLog._ERROR_C, E.Message);
                 LastErrorMessage = E.Message;
             }
 
@@ -399,14 +399,14 @@ namespace ThermoLeaf
                 lpData.ToString(), m_iniFileName) == 0)
                 {
                     LastErrorMessage = m_iniFileName + " [" + lpAppName + "] " + lpKeyName + "の記述に間違いがあります。";
-                    CLog.PutLine(1, LastErrorMessage);                    
+                    CLog.PutLine(CLog._WARNING_C, LastErrorMessage);                    
                     return 1;
                 }
             }
             catch (Exception)
             {
                 LastErrorMessage = m_iniFileName + " [" + lpAppName + "] " + lpKeyName + "の記述に間違いがあります。";
-                CLog.PutLine(2, LastErrorMessage);                
+                CLog.PutLine(CLog._ERROR_C, LastErrorMessage);                
                 return -1;
             }
             return 0;
@@ -421,14 +421,14 @@ namespace ThermoLeaf
                 lpString, m_iniFileName) == 0)
                 {
                     LastErrorMessage = m_iniFileName + " [" + lpAppName + "] " + lpKeyName + "の記述に間違いがあります。";
-                    CLog.PutLine(1, LastErrorMessage);
+                    CLog.PutLine(CLog._WARNING_C, LastErrorMessage);
                     return 1;
                 }
             }
             catch (Exception)
             {
                 LastErrorMessage = m_iniFileName + " [" + lpAppName + "] " + lpKeyName + "の記述に間違いがあります。";
-                CLog.PutLine(2, LastErrorMessage);
+                CLog.PutLine(CLog._ERROR_C, LastErrorMessage);
                 return -1;
             }
             return 0;

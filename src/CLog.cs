@@ -24,9 +24,6 @@ namespace ThermoLeaf
         public const int _NORMAL_C = 0;
         public const int _WARNING_C = 1;
         public const int _ERROR_C = 2;
-        public const int TYPE_ERROR = _ERROR_C;
-
-        public enum ThreadResult { OTHER_EXCEPTION = _ERROR_C }
 
         public static void Init(Form1 _form1 = null)
         {
@@ -79,13 +76,13 @@ namespace ThermoLeaf
 
             switch (_level)
             {
-                case 0:
+                case _NORMAL_C:
                     FileWriteDataSet(debugOut, "NORMAL");
                     break;
-                case 1:
+                case _WARNING_C:
                     FileWriteDataSet(debugOut, "WARNING");
                     break;
-                case 2:
+                case _ERROR_C:
                     FileWriteDataSet(debugOut, "ERROR");
                     break;
                 default:

@@ -38,7 +38,7 @@ namespace ThermoLeaf
             catch (Exception e){
                 iRet = -1;
                 LastErrorMessage = e.Message;
-                CLog.PutLine(2, LastErrorMessage);
+                CLog.PutLine(CLog._ERROR_C, LastErrorMessage);
             }
             return iRet;
         }
@@ -64,7 +64,7 @@ namespace ThermoLeaf
             catch (Exception e){
                 iRet = -1;
                 LastErrorMessage = _FileNameStr + " オープンエラー," + e.Message;
-                CLog.PutLine(2, LastErrorMessage);
+                CLog.PutLine(CLog._ERROR_C, LastErrorMessage);
             }
             return iRet;
         }
@@ -166,7 +166,7 @@ namespace ThermoLeaf
             catch (Exception e){
                 iRet = -1;
                 LastErrorMessage = e.Message;
-                CLog.PutLine(2, LastErrorMessage);
+                CLog.PutLine(CLog._ERROR_C, LastErrorMessage);
             }
             return iRet;
         }
@@ -353,7 +353,7 @@ namespace ThermoLeaf
             catch (Exception e){
                 iRet = -1;
                 LastErrorMessage = e.Message;
-                CLog.PutLine(2, LastErrorMessage);
+                CLog.PutLine(CLog._ERROR_C, LastErrorMessage);
             }
             return iRet;
         }
@@ -375,7 +375,7 @@ namespace ThermoLeaf
             catch (Exception e){
                 iRet = -1;
                 LastErrorMessage = e.Message;
-                CLog.PutLine(2, LastErrorMessage);
+                CLog.PutLine(CLog._ERROR_C, LastErrorMessage);
             }
             return iRet;
         }
@@ -406,7 +406,7 @@ namespace ThermoLeaf
             catch (Exception e){
                 iRet = -1;
                 LastErrorMessage = e.Message;
-                CLog.PutLine(2, LastErrorMessage);
+                CLog.PutLine(CLog._ERROR_C, LastErrorMessage);
             }
             return iRet;
         }
@@ -647,7 +647,7 @@ namespace ThermoLeaf
             catch (Exception e){
                 iRet = -1;
                 LastErrorMessage = e.Message;
-                CLog.PutLine(2, LastErrorMessage);
+                CLog.PutLine(CLog._ERROR_C, LastErrorMessage);
             }
             return iRet;
         }
@@ -812,7 +812,7 @@ namespace ThermoLeaf
                 // Parse failures from malformed cells land here, and the message puts the line
                 // number before the exception text.
                 LastErrorMessage = (m_ReadLineNuber - 1).ToString() + "行で例外発生, " + e.Message;
-                CLog.PutLine(2, LastErrorMessage);
+                CLog.PutLine(CLog._ERROR_C, LastErrorMessage);
             }
             return iRet;
         }
@@ -832,7 +832,7 @@ namespace ThermoLeaf
             catch (Exception e){
                 iRet = -1;
                 LastErrorMessage = e.Message;
-                CLog.PutLine(2, LastErrorMessage);
+                CLog.PutLine(CLog._ERROR_C, LastErrorMessage);
             }
             return iRet;
         }

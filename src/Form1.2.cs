@@ -40,7 +40,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(2, ex.Message, "SetGroupBox");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "SetGroupBox");
             }
         }
 
@@ -122,7 +122,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(2, ex.Message, "MyMessageBox");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "MyMessageBox");
             }
             return m_dResult;
         }
@@ -147,7 +147,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(2, ex.Message, "MyErrorMessageBox");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "MyErrorMessageBox");
             }
             return m_dResult;
         }
@@ -160,7 +160,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(2, ex.Message, "DebugOut");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "DebugOut");
             }
         }
 
@@ -252,7 +252,7 @@ namespace ThermoLeaf
             }
             catch(Exception ex)
             {
-                CLog.PutLine(2, ex.Message, "ActionDisp");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "ActionDisp");
             }
         }
         public void DispForm_TabDataClear(int _TabNo)
@@ -398,7 +398,7 @@ namespace ThermoLeaf
             catch (Exception ex)
             {
                 iRet = -1;
-                CLog.PutLine(2, ex.Message, "ReportViewerPageSet");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "ReportViewerPageSet");
             }
             return iRet;
         }
@@ -432,7 +432,7 @@ namespace ThermoLeaf
             catch (Exception ex)
             {
                 iRet = -1;
-                CLog.PutLine(2, ex.Message, "ReportViewerToPdf");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "ReportViewerToPdf");
             }
             finally
             {
@@ -445,7 +445,7 @@ namespace ThermoLeaf
                     }
                     catch (Exception ex)
                     {
-                        CLog.PutLine(2, ex.Message, "ReportViewerToPdf");
+                        CLog.PutLine(CLog._ERROR_C, ex.Message, "ReportViewerToPdf");
                     }
                 }
             }
@@ -461,7 +461,7 @@ namespace ThermoLeaf
             }
             catch(Exception ex)
             {
-                CLog.PutLine(2, ex.Message, "MouseCursorWaitSet");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "MouseCursorWaitSet");
             }
         }
         private void 終了XToolStripMenuItem_Click(object sender, EventArgs e)
@@ -489,7 +489,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(2, ex.Message, "終了XToolStripMenuItem_Click");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "終了XToolStripMenuItem_Click");
             }
         }
 
@@ -502,7 +502,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(2, ex.Message, "バージョン情報ToolStripMenuItem_Click");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "バージョン情報ToolStripMenuItem_Click");
             }
         }
 
@@ -522,7 +522,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(2, ex.Message, "tabControl1_SelectedIndexChanged");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "tabControl1_SelectedIndexChanged");
             }
         }
 
@@ -541,7 +541,7 @@ namespace ThermoLeaf
             catch (Exception ex)
             {
 
-                CLog.PutLine(2, ex.Message, "tabControl1_Selecting");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "tabControl1_Selecting");
             }
         }
 
@@ -557,7 +557,7 @@ namespace ThermoLeaf
                 {
                     if (_msg == 1)
                     {
-                        MyErrorMessageBox(1, "温度の設定範囲が正しくありません。\r\n入力内容を確認してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MyErrorMessageBox(CLog._WARNING_C, "温度の設定範囲が正しくありません。\r\n入力内容を確認してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                     return 1;
                 }
@@ -565,7 +565,7 @@ namespace ThermoLeaf
                 {
                     if (_msg == 1)
                     {
-                        MyErrorMessageBox(1, "湿度の設定範囲が正しくありません。\r\n入力内容を確認してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MyErrorMessageBox(CLog._WARNING_C, "湿度の設定範囲が正しくありません。\r\n入力内容を確認してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                     return 2;
                 }
@@ -574,14 +574,14 @@ namespace ThermoLeaf
                 {
                     if (_msg == 1)
                     {
-                        MyErrorMessageBox(1, "最新のデータより取得する範囲が正しくありません。\r\n入力内容を確認してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MyErrorMessageBox(CLog._WARNING_C, "最新のデータより取得する範囲が正しくありません。\r\n入力内容を確認してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                     return 3;
                 }
             }
             catch (Exception ex)
             {
-                CLog.PutLine(2, ex.Message, "Kankyou_TempHumi_Check");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "Kankyou_TempHumi_Check");
             }
             return 0;
         }
@@ -597,7 +597,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(2, ex.Message, "button1100_Click");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "button1100_Click");
             }
         }
 
@@ -635,13 +635,13 @@ namespace ThermoLeaf
                     // 選択されたファイル名の拡張子が.csv 以外ならば
                     else
                     {
-                        MyErrorMessageBox(1, "選択されたファイル名は正しくありません。\n\rCSVファイルを選択してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MyErrorMessageBox(CLog._WARNING_C, "選択されたファイル名は正しくありません。\n\rCSVファイルを選択してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
             }
             catch (Exception ex)
             {
-                CLog.PutLine(2, ex.Message, "button1101_Click");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "button1101_Click");
             }
             finally
             {
@@ -665,7 +665,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(2, ex.Message, "button1210_Click");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "button1210_Click");
             }
         }
 
@@ -678,7 +678,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(2, ex.Message, "button1211_Click");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "button1211_Click");
             }
         }
 
@@ -765,7 +765,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(2, ex.Message, "button1301_Click");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "button1301_Click");
             }
             finally
             {
@@ -830,7 +830,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(2, ex.Message, "button1302_Click");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "button1302_Click");
             }
             finally
             {
@@ -850,7 +850,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(2, ex.Message, "comboBox1250_SelectedValueChanged");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "comboBox1250_SelectedValueChanged");
             }
         }
 
@@ -868,7 +868,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(2, ex.Message, "GetOrgIndexNo");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "GetOrgIndexNo");
             }
             return -1;
         }
@@ -900,7 +900,7 @@ namespace ThermoLeaf
                     _kind = GetOrgIndexNo(comboBox1250.Text);
                     if (_kind == -1)
                     {
-                        CLog.PutLine(2, "グラフ選択 インデックスエラー", "DispGraf");
+                        CLog.PutLine(CLog._ERROR_C, "グラフ選択 インデックスエラー", "DispGraf");
                         return;
                     }
                 }
@@ -929,7 +929,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(2, ex.Message, "DispGraf");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "DispGraf");
             }
         }
         private void Draw_TempHumi_Hist(int _kind)
@@ -1000,7 +1000,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(2, ex.Message, "Draw_TempHumi_Hist");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "Draw_TempHumi_Hist");
             }
         }
         #endregion

@@ -52,7 +52,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(CLog.TYPE_ERROR, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
             }
         }
 
@@ -79,7 +79,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(CLog.TYPE_ERROR, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
             }
         }
 
@@ -106,7 +106,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(CLog.TYPE_ERROR, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
             }
         }
         /*
@@ -309,7 +309,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(CLog.TYPE_ERROR, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
             }
         }
 
@@ -376,7 +376,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(CLog.TYPE_ERROR, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
             }
         }
 
@@ -443,7 +443,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(CLog.TYPE_ERROR, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
             }
         }
 
@@ -469,7 +469,7 @@ namespace ThermoLeaf
 
             }catch (Exception ex)
             {
-                CLog.PutLine(CLog.TYPE_ERROR, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
             }
             return (_iStart_db);
         }
@@ -572,7 +572,7 @@ namespace ThermoLeaf
             }
             catch(Exception ex)
             {
-                CLog.PutLine(CLog.TYPE_ERROR, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
             }
         }
 
@@ -588,7 +588,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(CLog.TYPE_ERROR, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
                 return (DateTime.MinValue);
             }
         }
@@ -639,7 +639,7 @@ namespace ThermoLeaf
                         {
                             if ((iIndex = GetOrgIndexNo(comboBox1250.Text)) == -1)
                             {
-                                CLog.PutLine(CLog.TYPE_ERROR, "グラフ選択 インデックスエラー");
+                                CLog.PutLine(CLog._ERROR_C, "グラフ選択 インデックスエラー");
                                 return;
                             }
                         }
@@ -654,7 +654,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(CLog.TYPE_ERROR, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
             }
         }
 
@@ -707,7 +707,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(CLog.TYPE_ERROR, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
             }
         }
         #endregion

@@ -93,7 +93,7 @@ namespace ThermoLeaf
 			}
 			catch (Exception ex)
 			{
-				CLog.PutLine(2, ex.Message, "chart1000_MouseUp");
+				CLog.PutLine(CLog._ERROR_C, ex.Message, "chart1000_MouseUp");
 			}
 		}
 
@@ -119,7 +119,7 @@ namespace ThermoLeaf
 			}
 			catch (Exception ex)
 			{
-				CLog.PutLine(2, ex.Message, "chart1000_PostPaint");
+				CLog.PutLine(CLog._ERROR_C, ex.Message, "chart1000_PostPaint");
 			}
 		}
 
@@ -391,7 +391,7 @@ namespace ThermoLeaf
 			}
 			catch (Exception ex)
 			{
-				CLog.PutLine(2, ex.Message, "DispForm_Tab1");
+				CLog.PutLine(CLog._ERROR_C, ex.Message, "DispForm_Tab1");
 			}
 		}
 		////////////////////////////////////////////////////////////////////////////////////////
@@ -459,7 +459,7 @@ namespace ThermoLeaf
 			}
 			catch (Exception ex)
 			{
-				CLog.PutLine(2, ex.Message, "FileSelect");
+				CLog.PutLine(CLog._ERROR_C, ex.Message, "FileSelect");
 			}
 			finally
 			{
@@ -515,14 +515,14 @@ namespace ThermoLeaf
 						catch (Exception ex)
 						{
 							strTemp2 = m_AutoFolderName + "\n\rフォルダ作成失敗\n\r" + ex.Message;
-							CLog.PutLine(2, strTemp2, "CreateFolder");
+							CLog.PutLine(CLog._ERROR_C, strTemp2, "CreateFolder");
 						}
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				CLog.PutLine(2, ex.Message, "CreateFolder");
+				CLog.PutLine(CLog._ERROR_C, ex.Message, "CreateFolder");
 			}
 			finally
 			{
@@ -558,7 +558,7 @@ namespace ThermoLeaf
 			}
 			catch (Exception ex)
 			{
-				CLog.PutLine(2, ex.Message, "GetFileName");
+				CLog.PutLine(CLog._ERROR_C, ex.Message, "GetFileName");
 			}
 			finally
 			{
@@ -599,7 +599,7 @@ namespace ThermoLeaf
 							}
 							catch (Exception ex)
 							{
-								CLog.PutLine(2, ex.Message, "PrintfFormClose");
+								CLog.PutLine(CLog._ERROR_C, ex.Message, "PrintfFormClose");
 							}
 							m_PrintfFormManageTable[i] = null;
 						}
@@ -609,7 +609,7 @@ namespace ThermoLeaf
 			}
 			catch (Exception ex)
 			{
-				CLog.PutLine(2, ex.Message, "PrintfFormClose");
+				CLog.PutLine(CLog._ERROR_C, ex.Message, "PrintfFormClose");
 			}
 		}
 		////////////////////////////////////////////////////////////////////////////////////////
@@ -621,7 +621,7 @@ namespace ThermoLeaf
 			}
 			catch (Exception ex)
 			{
-				CLog.PutLine(2, ex.Message, "chart1000_DoubleClick");
+				CLog.PutLine(CLog._ERROR_C, ex.Message, "chart1000_DoubleClick");
 			}
 		}
 
@@ -636,7 +636,7 @@ namespace ThermoLeaf
 			}
 			catch (Exception ex)
 			{
-				CLog.PutLine(2, ex.Message, "button2082_Click");
+				CLog.PutLine(CLog._ERROR_C, ex.Message, "button2082_Click");
 			}
 		}
 		////////////////////////////////////////////////////////////////////////////////////////
@@ -650,7 +650,7 @@ namespace ThermoLeaf
 			}
 			catch (Exception ex)
 			{
-				CLog.PutLine(2, ex.Message, "button2083_Click");
+				CLog.PutLine(CLog._ERROR_C, ex.Message, "button2083_Click");
 			}
 		}
 
@@ -671,7 +671,7 @@ namespace ThermoLeaf
 			}
 			catch (Exception ex)
 			{
-				CLog.PutLine(2, ex.Message, "GetTimeDiff");
+				CLog.PutLine(CLog._ERROR_C, ex.Message, "GetTimeDiff");
 			}
 		}
 
@@ -708,7 +708,7 @@ namespace ThermoLeaf
 			}
 			catch (Exception ex)
 			{
-				CLog.PutLine(2, ex.Message, "AutoCalMeasureCount");
+				CLog.PutLine(CLog._ERROR_C, ex.Message, "AutoCalMeasureCount");
 			}
 		}
 
@@ -732,7 +732,7 @@ namespace ThermoLeaf
 			}
 			catch (Exception ex)
 			{
-				CLog.PutLine(2, ex.Message, "numericUpDown2062_ValueChanged");
+				CLog.PutLine(CLog._ERROR_C, ex.Message, "numericUpDown2062_ValueChanged");
 			}
 		}
 		////////////////////////////////////////////////////////////////////////////////////////
@@ -748,7 +748,7 @@ namespace ThermoLeaf
 			}
 			catch (Exception ex)
 			{
-				CLog.PutLine(2, ex.Message, "textBox2054_TextChanged");
+				CLog.PutLine(CLog._ERROR_C, ex.Message, "textBox2054_TextChanged");
 			}
 		}
 
@@ -810,7 +810,7 @@ namespace ThermoLeaf
 			}
 			catch (Exception ex)
 			{
-				CLog.PutLine(2, ex.Message, "numericUpDown2075_ValueChanged");
+				CLog.PutLine(CLog._ERROR_C, ex.Message, "numericUpDown2075_ValueChanged");
 			}
 		}
 		////////////////////////////////////////////////////////////////////////////////////////
@@ -841,7 +841,7 @@ namespace ThermoLeaf
 			}
 			catch (Exception ex)
 			{
-				CLog.PutLine(2, ex.Message, "numericUpDown2078_ValueChanged");
+				CLog.PutLine(CLog._ERROR_C, ex.Message, "numericUpDown2078_ValueChanged");
 			}
 		}
 		////////////////////////////////////////////////////////////////////////////////////////
@@ -905,7 +905,7 @@ namespace ThermoLeaf
 			}
 			catch (Exception ex)
 			{
-				CLog.PutLine(2, ex.Message, "DispForm_Tab2");
+				CLog.PutLine(CLog._ERROR_C, ex.Message, "DispForm_Tab2");
 			}
 		}
 	}

@@ -36,7 +36,7 @@ namespace ThermoLeaf
                     radioButton2056.Enabled = true;
                 }
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace ThermoLeaf
                 // which nothing in this handler clears.
                 m_Btn3000_Click = true;
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace ThermoLeaf
                 // m_Scorp is passed through unscaled, unlike the four limits above.
                 SetnumericUpDown(numericUpDown3204, CIniFile.m_Scorp.ToString());  //Scorp
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace ThermoLeaf
                         CIniFile.m_SaveFolder = fbd.SelectedPath;
                     }
                 }
-                catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+                catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
             }
         }
 
@@ -183,7 +183,7 @@ namespace ThermoLeaf
                     m_KankyouEdit = 1;
                 }
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         private void radioButton3002_CheckedChanged(object sender, EventArgs e)
@@ -199,7 +199,7 @@ namespace ThermoLeaf
                     m_KankyouEdit = 1;
                 }
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         private void radioButton3003_CheckedChanged(object sender, EventArgs e)
@@ -212,7 +212,7 @@ namespace ThermoLeaf
                     m_KankyouEdit = 1;
                 }
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         private void radioButton3004_CheckedChanged(object sender, EventArgs e)
@@ -225,7 +225,7 @@ namespace ThermoLeaf
                     m_KankyouEdit = 1;
                 }
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         private void radioButton3005_CheckedChanged(object sender, EventArgs e)
@@ -238,7 +238,7 @@ namespace ThermoLeaf
                     m_KankyouEdit = 1;
                 }
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         private void radioButton3006_CheckedChanged(object sender, EventArgs e)
@@ -251,7 +251,7 @@ namespace ThermoLeaf
                     m_KankyouEdit = 1;
                 }
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         private void radioButton3007_CheckedChanged(object sender, EventArgs e)
@@ -264,7 +264,7 @@ namespace ThermoLeaf
                     m_KankyouEdit = 1;
                 }
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         private void checkBox3008_CheckedChanged(object sender, EventArgs e)
@@ -284,7 +284,7 @@ namespace ThermoLeaf
                     m_KankyouEdit = 1;
                 }
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         private void radioButton3050_CheckedChanged(object sender, EventArgs e)
@@ -297,7 +297,7 @@ namespace ThermoLeaf
                     m_KankyouEdit = 1;
                 }
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         private void radioButton3051_CheckedChanged(object sender, EventArgs e)
@@ -310,7 +310,7 @@ namespace ThermoLeaf
                     m_KankyouEdit = 1;
                 }
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         private void radioButton3101_CheckedChanged(object sender, EventArgs e)
@@ -323,7 +323,7 @@ namespace ThermoLeaf
                     m_KankyouEdit = 1;
                 }
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         private void radioButton3100_CheckedChanged(object sender, EventArgs e)
@@ -336,7 +336,7 @@ namespace ThermoLeaf
                     m_KankyouEdit = 1;
                 }
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         private void textBox3150_TextChanged(object sender, EventArgs e)
@@ -351,7 +351,7 @@ namespace ThermoLeaf
                     m_KankyouEdit = 1;
                 }
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         private void textBox3151_TextChanged(object sender, EventArgs e)
@@ -366,7 +366,7 @@ namespace ThermoLeaf
                     m_KankyouEdit = 1;
                 }
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         private void checkBox3152_CheckedChanged(object sender, EventArgs e)
@@ -379,7 +379,7 @@ namespace ThermoLeaf
                 // the stored value.
                 m_KankyouEdit = 1;
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
 
@@ -418,7 +418,7 @@ namespace ThermoLeaf
                     numericUpDown3200.ForeColor = Color.Black;
                 }
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         private void numericUpDown3202_ValueChanged(object sender, EventArgs e)
@@ -448,7 +448,7 @@ namespace ThermoLeaf
                     numericUpDown3202.ForeColor = Color.Black;
                 }
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         /// <summary>
@@ -472,7 +472,7 @@ namespace ThermoLeaf
                     }
                 }
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         private void numericUpDown3203_ValueChanged(object sender, EventArgs e)
@@ -492,7 +492,7 @@ namespace ThermoLeaf
                     }
                 }
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         /// <summary>
@@ -515,7 +515,7 @@ namespace ThermoLeaf
                     }
                 }
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         /// <summary>
@@ -553,7 +553,7 @@ namespace ThermoLeaf
                 //環境設定の内容を変更していなければ、リターンコードは０で・・・
                 return 0;
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
 
             // Reached only after an exception has been logged, so a failure here reports the same
             // code as an unchanged configuration.
@@ -576,7 +576,7 @@ namespace ThermoLeaf
                 // only logged.
                 numericUpDown3201.Value = (int)(((double)numericUpDown3201.Value + 0.5) * 10) / 10;
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         private void numericUpDown3203_Leave(object sender, EventArgs e)
@@ -587,7 +587,7 @@ namespace ThermoLeaf
                 // m_HumiMin through its ValueChanged handler.
                 numericUpDown3203.Value = (int)(((double)numericUpDown3203.Value + 0.5) * 10) / 10;
             }
-            catch (Exception ex) { CLog.PutLine(2, ex.Message); }
+            catch (Exception ex) { CLog.PutLine(CLog._ERROR_C, ex.Message); }
         }
 
         /// <summary>========================================

@@ -435,7 +435,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine((int)CLog.ThreadResult.OTHER_EXCEPTION, ex.Message, "Form1_Load");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "Form1_Load");
             }
         }
         #endregion
@@ -478,7 +478,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine((int)CLog.ThreadResult.OTHER_EXCEPTION, ex.Message, "WndProc");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "WndProc");
             }
         }
         #endregion
@@ -497,7 +497,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine((int)CLog.ThreadResult.OTHER_EXCEPTION, ex.Message, "Form1_FormClosing");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "Form1_FormClosing");
             }
         }
         #endregion
@@ -534,7 +534,7 @@ namespace ThermoLeaf
             catch (Exception ex)
             {
                 m_Timer1Execute = 0;
-                CLog.PutLine((int)CLog.ThreadResult.OTHER_EXCEPTION, ex.Message, "timer1_Tick");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "timer1_Tick");
             }
         }
         private void OnElapsedTimer(object sender, ElapsedEventArgs e)
@@ -545,7 +545,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine((int)CLog.ThreadResult.OTHER_EXCEPTION, ex.Message, "OnElapsedTimer");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "OnElapsedTimer");
             }
         }
         #endregion
@@ -584,7 +584,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine((int)CLog.ThreadResult.OTHER_EXCEPTION, ex.Message, "SetTab1Tab2Control");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "SetTab1Tab2Control");
             }
         }
 
@@ -615,7 +615,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine((int)CLog.ThreadResult.OTHER_EXCEPTION, ex.Message, "SetComStatesDisp");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "SetComStatesDisp");
             }
         }
         public void SetComStatesDisp(int _TabNo, string _ComMessageStr, System.Drawing.Color _color)
@@ -651,7 +651,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine((int)CLog.ThreadResult.OTHER_EXCEPTION, ex.Message, "SetComStatesDisp");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "SetComStatesDisp");
             }
         }
         public void SetComStatesDisp(int _TabNo, string _ComMessageStr, System.Drawing.Color _color, string _StaMessageStr)
@@ -691,7 +691,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine((int)CLog.ThreadResult.OTHER_EXCEPTION, ex.Message, "SetComStatesDisp");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "SetComStatesDisp");
             }
         }
 
@@ -708,7 +708,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine((int)CLog.ThreadResult.OTHER_EXCEPTION, ex.Message, "SetTextBox");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "SetTextBox");
             }
         }
         public void SetDateTimePicker(DateTimePicker _DateTimePicker, string _text)
@@ -724,7 +724,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine((int)CLog.ThreadResult.OTHER_EXCEPTION, ex.Message, "SetDateTimePicker");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "SetDateTimePicker");
             }
         }
         public void SetLabelCol(Label _lbl, System.Drawing.Color _colr)
@@ -740,7 +740,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine((int)CLog.ThreadResult.OTHER_EXCEPTION, ex.Message, "SetLabelCol");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "SetLabelCol");
             }
         }
         public void SetnumericUpDown(NumericUpDown _numericUpDown, string _text)
@@ -761,7 +761,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine((int)CLog.ThreadResult.OTHER_EXCEPTION, ex.Message, "SetnumericUpDown");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "SetnumericUpDown");
             }
         }
         public void SetRadioButton(RadioButton _radiobutton, bool _checked)
@@ -777,7 +777,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine((int)CLog.ThreadResult.OTHER_EXCEPTION, ex.Message, "SetRadioButton");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "SetRadioButton");
             }
         }
         public void SetCheckBox(CheckBox _checkbox, bool _checked)
@@ -793,7 +793,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine((int)CLog.ThreadResult.OTHER_EXCEPTION, ex.Message, "SetCheckBox");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "SetCheckBox");
             }
         }
         public void SetProgressBar(ProgressBar _Control, Int32 _value, bool _visible)
@@ -813,7 +813,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine((int)CLog.ThreadResult.OTHER_EXCEPTION, ex.Message, "SetProgressBar");
+                CLog.PutLine(CLog._ERROR_C, ex.Message, "SetProgressBar");
             }
         }
 

@@ -77,7 +77,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(2, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
             }
         }
 
@@ -130,7 +130,7 @@ namespace ThermoLeaf
                 // Catches failures outside Init, such as one thrown by ReportViewerPageSet or by a
                 // null m_Form1. The message is kept and logged before the same dialog is shown.
                 m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(2, m_LasrErrorMessage);
+                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
                 MessageBox.Show(ErrMsg, "確認", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
                 Close();
@@ -239,7 +239,7 @@ namespace ThermoLeaf
                 // an exception in Init from a builder that failed.
                 ret = -1;
                 m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(2, m_LasrErrorMessage);
+                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
             }
 
             return ret;
@@ -309,7 +309,7 @@ namespace ThermoLeaf
                 // The exception is logged at level 2, and Init turns this -1 into stage code 1.
                 ret = -1;
                 m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(2, m_LasrErrorMessage);
+                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
             }
 
             return ret;
@@ -481,7 +481,7 @@ namespace ThermoLeaf
             {
                 ret = -1;
                 m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(2, m_LasrErrorMessage);
+                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
             }
 
             return ret;
@@ -599,7 +599,7 @@ namespace ThermoLeaf
                 {
                     ret = -1;
                     m_LasrErrorMessage = ex.Message;
-                    CLog.PutLine(2, m_LasrErrorMessage);
+                    CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
                 }
 
             return ret;
@@ -791,7 +791,7 @@ namespace ThermoLeaf
             {
                 ret = -1;
                 m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(2, m_LasrErrorMessage);
+                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
             }
 
             return ret;
@@ -876,7 +876,7 @@ namespace ThermoLeaf
             {
                 ret = -1;
                 m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(2, m_LasrErrorMessage);
+                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
             }
 
             return ret;
@@ -1054,7 +1054,7 @@ namespace ThermoLeaf
             {
                 ret = -1;
                 m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(2, m_LasrErrorMessage);
+                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
             }
 
             return ret;
@@ -1430,7 +1430,7 @@ namespace ThermoLeaf
             {
                 ret = -1;
                 m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(2, m_LasrErrorMessage);
+                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
             }
 
             return ret;
@@ -1454,7 +1454,7 @@ namespace ThermoLeaf
             catch (Exception ex)
             {
                 m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(2, m_LasrErrorMessage);
+                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
             }
             return;
         }

@@ -72,7 +72,7 @@ namespace ThermoLeaf
             }
              catch ( Exception ex )
             {
-                CLog.PutLine( 2, ex.Message );
+                CLog.PutLine( CLog._ERROR_C, ex.Message );
             }
         }
 
@@ -124,7 +124,7 @@ namespace ThermoLeaf
                 // Catches exceptions thrown outside Init, such as from ReportViewerPageSet or
                 // RefreshReport, since Init catches its own.
                 m_LasrErrorMessage = ex.Message;
-                CLog.PutLine( 2, m_LasrErrorMessage );
+                CLog.PutLine( CLog._ERROR_C, m_LasrErrorMessage );
 
                 MessageBox.Show(strTemp, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Close();
@@ -219,7 +219,7 @@ namespace ThermoLeaf
                 // DataSet2; builder exceptions never reach this point.
                 iRetc = -1;
                 m_LasrErrorMessage = ex.Message;
-                CLog.PutLine( 2, m_LasrErrorMessage );
+                CLog.PutLine( CLog._ERROR_C, m_LasrErrorMessage );
             }
  
             return iRetc;
@@ -277,7 +277,7 @@ namespace ThermoLeaf
             {
                 iRetc = -1;
                 m_LasrErrorMessage = ex.Message;
-                CLog.PutLine( 2, m_LasrErrorMessage );
+                CLog.PutLine( CLog._ERROR_C, m_LasrErrorMessage );
             }
  
             return iRetc;
@@ -442,7 +442,7 @@ namespace ThermoLeaf
             {
                 iRetc = -1;
                 m_LasrErrorMessage = ex.Message;
-                CLog.PutLine( 2, m_LasrErrorMessage );
+                CLog.PutLine( CLog._ERROR_C, m_LasrErrorMessage );
             }
 
             return iRetc;
@@ -560,7 +560,7 @@ namespace ThermoLeaf
             {
                 iRetcA = -1;
                 m_LasrErrorMessage = ex.Message;
-                CLog.PutLine( 2, m_LasrErrorMessage );
+                CLog.PutLine( CLog._ERROR_C, m_LasrErrorMessage );
             }
             return iRetcA;
         }
@@ -744,7 +744,7 @@ namespace ThermoLeaf
             {
                 iRetc = -1;
                 m_LasrErrorMessage = ex.Message;
-                CLog.PutLine( 2, m_LasrErrorMessage );
+                CLog.PutLine( CLog._ERROR_C, m_LasrErrorMessage );
             }
             return iRetc;
         }
@@ -940,7 +940,7 @@ namespace ThermoLeaf
             {
                 iRetc = -1;
                 m_LasrErrorMessage = ex.Message;
-                CLog.PutLine( 2, m_LasrErrorMessage );
+                CLog.PutLine( CLog._ERROR_C, m_LasrErrorMessage );
             }
             return iRetc;
         }
@@ -963,7 +963,7 @@ namespace ThermoLeaf
             catch ( Exception ex )
             {
                 m_LasrErrorMessage = ex.Message;
-                CLog.PutLine( 2, m_LasrErrorMessage );
+                CLog.PutLine( CLog._ERROR_C, m_LasrErrorMessage );
             }
         }
     }

@@ -62,7 +62,7 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                CLog.PutLine(2, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
             }
         }
 
@@ -98,7 +98,7 @@ namespace ThermoLeaf
             catch (Exception ex)
             {
                 m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(2, m_LasrErrorMessage);
+                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
 
                 MessageBox.Show(strTemp, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Close();
@@ -123,7 +123,7 @@ namespace ThermoLeaf
             catch (Exception ex)
             {
                 m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(2, m_LasrErrorMessage);
+                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
                 return -1;
             }
             return 0;
@@ -139,7 +139,7 @@ namespace ThermoLeaf
         private int Failed(Exception _ex)
         {
             m_LasrErrorMessage = _ex.Message;
-            CLog.PutLine(2, m_LasrErrorMessage);
+            CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
             return -1;
         }
 
@@ -333,7 +333,7 @@ namespace ThermoLeaf
             catch (Exception ex)
             {
                 m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(2, m_LasrErrorMessage);
+                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
             }
         }
     }

@@ -269,7 +269,7 @@ namespace ThermoLeaf
             catch (Exception e)
             {
                 ret = -1;
-                CLog.PutLine(2, "Class_FJTLoggerV2:Init:Exception:" + e.Message);
+                CLog.PutLine(CLog._ERROR_C, "Class_FJTLoggerV2:Init:Exception:" + e.Message);
                 return ret;
             }
             return ret;
@@ -293,7 +293,7 @@ namespace ThermoLeaf
             catch (Exception e)
             {
                 ret = -1;
-                CLog.PutLine(2, e.Message);
+                CLog.PutLine(CLog._ERROR_C, e.Message);
             }
             this.m_bOpenState = false;
             this.m_cFelica = null;
@@ -503,7 +503,7 @@ namespace ThermoLeaf
             catch (Exception e)
             {
                 ret = -1;
-                CLog.PutLine(2, e.Message);
+                CLog.PutLine(CLog._ERROR_C, e.Message);
             }
             return ret;
         }
@@ -525,7 +525,7 @@ namespace ThermoLeaf
             }
             catch (Exception e)
             {
-                CLog.PutLine(2, e.Message);
+                CLog.PutLine(CLog._ERROR_C, e.Message);
             }
             return ret;
         }
@@ -787,7 +787,7 @@ namespace ThermoLeaf
             catch (Exception e)
             {
                 ret = -1;
-                CLog.PutLine(2, e.Message);
+                CLog.PutLine(CLog._ERROR_C, e.Message);
             }
             return ret;
         }
@@ -818,7 +818,7 @@ namespace ThermoLeaf
                     if (this.m_cFelica.GetInfo() == false)
                     {
                         ret = 3;
-                        CLog.PutLine(1, "GetInfo: Error:loop: " + i);
+                        CLog.PutLine(CLog._WARNING_C, "GetInfo: Error:loop: " + i);
                         return ret;
                     }
                     sMSG[i] = this.m_cFelica.InfoMessage;
@@ -866,7 +866,7 @@ namespace ThermoLeaf
             catch (Exception e)
             {
                 ret = -1;
-                CLog.PutLine(2, e.Message);
+                CLog.PutLine(CLog._ERROR_C, e.Message);
             }
             finally
             {
@@ -945,7 +945,7 @@ namespace ThermoLeaf
                     if (this.m_cFelica.SetInfo() == false)
                     {
                         ret = 4;
-                        CLog.PutLine(1, this.m_cFelica.ResultMessage + this.m_cFelica.ResultCode + ",SetInfo: Error:Loop " + i);
+                        CLog.PutLine(CLog._WARNING_C, this.m_cFelica.ResultMessage + this.m_cFelica.ResultCode + ",SetInfo: Error:Loop " + i);
                         return ret;
                     }
                 }
@@ -953,7 +953,7 @@ namespace ThermoLeaf
             catch (Exception e)
             {
                 ret = -1;
-                CLog.PutLine(2, e.Message);
+                CLog.PutLine(CLog._ERROR_C, e.Message);
             }
             finally
             {
@@ -1027,7 +1027,7 @@ namespace ThermoLeaf
             catch (Exception e)
             {
                 ret = -1;
-                CLog.PutLine(2, e.Message);
+                CLog.PutLine(CLog._ERROR_C, e.Message);
             }
             finally
             {
@@ -1089,7 +1089,7 @@ namespace ThermoLeaf
             catch (Exception ex)
             {
                 ret = -1;
-                CLog.PutLine(2, ex.Message);
+                CLog.PutLine(CLog._ERROR_C, ex.Message);
             }
             finally
             {
@@ -1140,7 +1140,7 @@ namespace ThermoLeaf
             }
             catch (Exception e)
             {
-                CLog.PutLine(2, e.Message);
+                CLog.PutLine(CLog._ERROR_C, e.Message);
             }
             return str;
         }
@@ -1171,7 +1171,7 @@ namespace ThermoLeaf
             }
             catch (Exception e)
             {
-                CLog.PutLine(2, e.Message);
+                CLog.PutLine(CLog._ERROR_C, e.Message);
             }
             return ret;
         }
