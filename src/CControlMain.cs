@@ -495,7 +495,7 @@ namespace ThermoLeaf
                         {
                             //履歴なし
                             m_Form1.m_cHistHumiData.EffectiveDataCount = 0;
-                            for (int i = 0; i < 16000; i++)
+                            for (int i = 0; i < QUARERALoggerV2.m_MES_DATA_MAX_C; i++)
                             {
                                 m_Form1.m_cHistHumiData.Element1[i] = 0;
                                 m_Form1.m_cHistHumiData.Element2[i] = 0;

@@ -12,7 +12,6 @@
 using System;
 using System.IO;
 using System.Text;
-using LoggerData = ThermoLeaf.QUARERALoggerV2;
 
 namespace ThermoLeaf
 {
@@ -29,11 +28,11 @@ namespace ThermoLeaf
             // -1 if Init has not run. Returns 0, or -1 with the message logged.
             int iRet = 0;
             try{
-                for (int i = 0; i < 16000; i++){
-                    m_cMeasTempData[i] = new LoggerData.C_MeasTempData();
+                for (int i = 0; i < QUARERALoggerV2.m_MES_DATA_MAX_C; i++){
+                    m_cMeasTempData[i] = new QUARERALoggerV2.C_MeasTempData();
                 }
-                m_cHistTempData = new LoggerData.C_HistTempData();
-                m_cHistHumiData = new LoggerData.C_HistHumiData();
+                m_cHistTempData = new QUARERALoggerV2.C_HistTempData();
+                m_cHistHumiData = new QUARERALoggerV2.C_HistHumiData();
             }
             catch (Exception e){
                 iRet = -1;
@@ -77,7 +76,7 @@ namespace ThermoLeaf
         /// 引数 _cEnv null = 1
         /// Write先ファイル非オープン = 2
         /// 例外処理 = -1
-        public static int MeasEnvWrite(String _TitleStr, String _MemoStr, LoggerData.C_EnvironmentType _cEnv)
+        public static int MeasEnvWrite(String _TitleStr, String _MemoStr, QUARERALoggerV2.C_EnvironmentType _cEnv)
         {
             // Writes four header rows in the order MeasEnvRead expects: title, memo, settings,
             // then column headings. Each row ends with an explicit CRLF rather than WriteLine.
@@ -182,9 +181,9 @@ namespace ThermoLeaf
         /// 引数 _cMeasTempData　null = 1
         /// 記録データ数がオーバー = 2
         /// 例外処理 = -1
-        public static int MeasDataWrite(int _offset, int _number, LoggerData.C_EnvironmentType _cEnv, 
-            LoggerData.C_MeasTempData[] _cMeasTempData, LoggerData.C_HistTempData _cHistTempData, 
-            LoggerData.C_HistHumiData _cHistHumiData)
+        public static int MeasDataWrite(int _offset, int _number, QUARERALoggerV2.C_EnvironmentType _cEnv, 
+            QUARERALoggerV2.C_MeasTempData[] _cMeasTempData, QUARERALoggerV2.C_HistTempData _cHistTempData, 
+            QUARERALoggerV2.C_HistHumiData _cHistHumiData)
         {
             // Writes rows _offset through _offset+_number-1 as one CSV line each: reading cells,
             // then temperature and humidity histogram cells from the same index. Rows within
@@ -423,7 +422,7 @@ namespace ThermoLeaf
         /// 状態異常 = 5
         /// "環境設定"フォーマットエラー = 6
         /// 例外発生 = -1
-        public static int MeasEnvRead(ref String _TitleStr, ref String _MemoStr, ref LoggerData.C_EnvironmentType _cEnv)
+        public static int MeasEnvRead(ref String _TitleStr, ref String _MemoStr, ref QUARERALoggerV2.C_EnvironmentType _cEnv)
         {
             // Reads header lines through states 1 title, 2 memo, 3 settings and 4 heading. Each
             // state skips lines that do not start with its label, and the loop ends when the
@@ -661,7 +660,7 @@ namespace ThermoLeaf
         /// 配列のオーバー = 2
         /// 記録データフォーマットエラーあり = 3
         /// 例外発生 = -1
-        public static int MeasDataRead(int _offset, int _number, ref LoggerData.C_EnvironmentType _cEnv)
+        public static int MeasDataRead(int _offset, int _number, ref QUARERALoggerV2.C_EnvironmentType _cEnv)
         {
             // Reads _number data rows into the static buffers from slot _offset on, so callers
             // take results from m_cMeasTempData and the histogram fields; only SampleCounter comes
@@ -844,7 +843,7 @@ namespace ThermoLeaf
             // settings. The loop bound assumes all these arrays have at least 16000 entries.
             // UserID and Serial are left alone here; MeasEnvRead clears them.
             int i;
-            for (i = 0; i < 16000; i++){
+            for (i = 0; i < QUARERALoggerV2.m_MES_DATA_MAX_C; i++){
                 m_cMeasTempData[i].Element1 = DateTime.MinValue;
                 m_cMeasTempData[i].Element2 = 0.0;
                 m_cMeasTempData[i].Element3 = 0.0;
@@ -897,14 +896,14 @@ namespace ThermoLeaf
         /// Shared settings copy: MeasDataInit resets it, MeasEnvRead fills it, and MeasDataRead
         /// updates its SampleCounter.
         /// </summary>
-        public static LoggerData.C_EnvironmentType m_cEnv = new LoggerData.C_EnvironmentType(); //環境設定データ
+        public static QUARERALoggerV2.C_EnvironmentType m_cEnv = new QUARERALoggerV2.C_EnvironmentType(); //環境設定データ
         /// <summary>
         /// Fixed at 16000 slots, which is the limit MeasDataRead checks; Init creates the objects
         /// in them.
         /// </summary>
-        public static LoggerData.C_MeasTempData[] m_cMeasTempData = new LoggerData.C_MeasTempData[16000]; //記録データ
-        public static LoggerData.C_HistTempData m_cHistTempData = new LoggerData.C_HistTempData(); //ヒストグラム温度データ
-        public static LoggerData.C_HistHumiData m_cHistHumiData = new LoggerData.C_HistHumiData(); //ヒストグラム湿度データ
+        public static QUARERALoggerV2.C_MeasTempData[] m_cMeasTempData = new QUARERALoggerV2.C_MeasTempData[QUARERALoggerV2.m_MES_DATA_MAX_C]; //記録データ
+        public static QUARERALoggerV2.C_HistTempData m_cHistTempData = new QUARERALoggerV2.C_HistTempData(); //ヒストグラム温度データ
+        public static QUARERALoggerV2.C_HistHumiData m_cHistHumiData = new QUARERALoggerV2.C_HistHumiData(); //ヒストグラム湿度データ
         public static String m_TitleStr = ""; //タイトル
         public static String m_MemoStr = ""; //メモ
         /// <summary>

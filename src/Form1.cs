@@ -380,12 +380,12 @@ namespace ThermoLeaf
 
                 DispForm_TabDataClear(2);
 
-                m_cMeasTempData = new QUARERALoggerV2.C_MeasTempData[16000];
+                m_cMeasTempData = new QUARERALoggerV2.C_MeasTempData[QUARERALoggerV2.m_MES_DATA_MAX_C];
                 m_cHistTempData = new QUARERALoggerV2.C_HistTempData();
                 m_cHistHumiData = new QUARERALoggerV2.C_HistHumiData();
 
                 i = 0;
-                for (; i < 16000; i++)
+                for (; i < QUARERALoggerV2.m_MES_DATA_MAX_C; i++)
                 {
                     m_cMeasTempData[i] = new QUARERALoggerV2.C_MeasTempData();
                 }

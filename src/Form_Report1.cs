@@ -680,7 +680,7 @@ namespace ThermoLeaf
                     // from the minimum end just short of the maximum. For a ten-minute span,
                     // 10/1440 ≈ 0.0069444 days, and the interval is about 0.0017361 days, or 2.5
                     // minutes.
-                    x0 = x1 - x0 - 0.000000000010;
+                    x0 = x1 - x0 - Form1.CHART_ADJ_C;
                     row1.X_Axis_Interval = x0 / 4;
 
                     row1.X_Axis_Title = "測定日時";
@@ -957,7 +957,7 @@ namespace ThermoLeaf
                         x1 = row1.X_Axis_Max.ToOADate();
                     }
 
-                    x0 = x1 - x0 - 0.000000000010;
+                    x0 = x1 - x0 - Form1.CHART_ADJ_C;
                     row1.X_Axis_Interval = x0 / 4;
 
                     row1.X_Axis_Title = "測定日時";

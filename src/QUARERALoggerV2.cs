@@ -902,7 +902,7 @@ namespace ThermoLeaf
                 wp = 4;
                 for (i = 4; i < 32; i++)
                 {
-                    tData[wp++] = 0x03;
+                    tData[wp++] = ETX_C;
                 }
                 for (i = 0; i < 40; i++)
                 {
@@ -914,7 +914,7 @@ namespace ThermoLeaf
                 }
                 for (; i < 40; i++)
                 {
-                    tData[wp++] = 0x03;
+                    tData[wp++] = ETX_C;
                 }
                 for (i = 0; i < 184; i++)
                 {
@@ -926,7 +926,7 @@ namespace ThermoLeaf
                 }
                 for (; i < 184; i++)
                 {
-                    tData[wp++] = 0x03;
+                    tData[wp++] = ETX_C;
                 }
 
                 Byte[] t2Data = new Byte[32];
