@@ -777,8 +777,6 @@ namespace ThermoLeaf
                     {
                         if (this.m_cFelica.SetTerms() == false)
                         {
-                            string sMsg = this.m_cFelica.ResultMessage;
-                            int nRet = this.m_cFelica.ResultCode;
                             ret = 3;
                         }
                     }
@@ -1013,8 +1011,8 @@ namespace ThermoLeaf
                 }
 
                 cMeasTempData = new C_MeasTempData[this.m_cFelica.SampleCounter];
-                int Temp = GetSampleCounter();
-                for (int i = 0; i < Temp; i++)
+                int nCount = GetSampleCounter();
+                for (int i = 0; i < nCount; i++)
                 {
                     cMeasTempData[i] = new C_MeasTempData();
                     cMeasTempData[i].Element1 = this.m_cFelica.SamplingData[i, 0];
@@ -1060,8 +1058,7 @@ namespace ThermoLeaf
                 //履歴データ取得
                 if (this.m_cFelica.HistTempData.Length >= 3)
                 {
-                    int Temp = this.m_cFelica.HistTempData.Length / 3;
-                    nCount = Temp;
+                    nCount = this.m_cFelica.HistTempData.Length / 3;
                     cHistTempData = new C_HistTempData[nCount];
                     for (i = 0; i < nCount; i++)
                     {
@@ -1073,8 +1070,7 @@ namespace ThermoLeaf
                 }
                 if (this.m_cFelica.HistHumiData.Length >= 3)
                 {
-                    int Temp = this.m_cFelica.HistHumiData.Length / 3;
-                    nCount = Temp;
+                    nCount = this.m_cFelica.HistHumiData.Length / 3;
                     //履歴データをセットします。
                     cHistHumiData = new C_HistHumiData[nCount];
                     for (i = 0; i < nCount; i++)
@@ -1111,7 +1107,6 @@ namespace ThermoLeaf
                 {
                     return "...";
                 }
-                int nSystemFlg = _cEnvData.States.SystemFlg;
                 if ((_cEnvData.States.SystemFlg & 0x0001) == 0x0001)
                 {
                     //測定データが一杯になって測定が停止している
