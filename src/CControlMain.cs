@@ -153,7 +153,7 @@ namespace ThermoLeaf
         public static void MainLoop()
         {
             int wki;
-            wki = 0;
+            wki = MAIN_C;
 
             //***** 処理が重なっていた場合
             if (m_MainLoopState != 0)
@@ -181,7 +181,7 @@ namespace ThermoLeaf
         public static void SubMain_1000()
         {
             int wki;
-            wki = MAIN_READ; //==1
+            wki = MAIN_READ;
             try
             {
                 switch (m_Stareg[wki])
@@ -213,11 +213,10 @@ namespace ThermoLeaf
         private static void Btn1100()
         {
             int ret;
-            //Btn1100 =100
             int wki = MAIN_READ_BTN1100;
 
-            string buffa = "";
-            string buffb = "";
+            string titleBuf = "";
+            string memoBuf = "";
             try
             {
                 switch (m_Stareg[wki])
@@ -269,7 +268,7 @@ namespace ThermoLeaf
                         }                  
                         break;
 
-                    case 1:///サーモリーフ・シリアル番号取得
+                    case 1://サーモリーフ・シリアル番号取得
                         if (m_ThermoLeaf.m_cFelica.GetSerial() == false)
                         {
                             m_LastErrorNumber = m_ThermoLeaf.m_cFelica.ResultCode;
@@ -311,7 +310,7 @@ namespace ThermoLeaf
                         m_Form1.m_Env_Read = envRecd;
 
                         //メモリ読込
-                        ret = m_ThermoLeaf.MemoRead(ref buffa, ref buffb);
+                        ret = m_ThermoLeaf.MemoRead(ref titleBuf, ref memoBuf);
                         if (ret != 0)
                         {
                             m_LastErrorNumber = ret;
@@ -342,8 +341,8 @@ namespace ThermoLeaf
                             return;
                         }
 
-                        m_Form1.m_ReadTitle = buffa;
-                        m_Form1.m_ReadMemo = buffb;
+                        m_Form1.m_ReadTitle = titleBuf;
+                        m_Form1.m_ReadMemo = memoBuf;
                         m_Form1.SetProgressBar(m_Form1.progressBar1051, 10, true);
 
                         if (m_ThermoLeaf.m_cFelica.GetDataNoBlock() == false)
@@ -405,17 +404,17 @@ namespace ThermoLeaf
                     case 3:
                         m_Form1.SetProgressBar(m_Form1.progressBar1051, 250, true);
 
-                        dynamic data = m_ThermoLeaf.m_cFelica.SamplingData;
-                        int iii = m_ThermoLeaf.GetSampleCounter();
-                        for (int i = 0; i < iii; i++)
+                        dynamic samplingData = m_ThermoLeaf.m_cFelica.SamplingData;
+                        int sampleCount = m_ThermoLeaf.GetSampleCounter();
+                        for (int i = 0; i < sampleCount; i++)
                         {
-                            m_Form1.m_cMeasTempData[i].Element1 = data[i, 0];
-                            m_Form1.m_cMeasTempData[i].Element2 = data[i, 1];
+                            m_Form1.m_cMeasTempData[i].Element1 = samplingData[i, 0];
+                            m_Form1.m_cMeasTempData[i].Element2 = samplingData[i, 1];
 
                             //湿度モード時のみ
                             if (m_Form1.m_Env_Read.Mode == 0)
                             {
-                                m_Form1.m_cMeasTempData[i].Element3 = data[i, 2];
+                                m_Form1.m_cMeasTempData[i].Element3 = samplingData[i, 2];
                             }
                             else
                             {
@@ -438,13 +437,13 @@ namespace ThermoLeaf
                                 EffectiveDataCount = m_ThermoLeaf.m_cFelica.HistTempData.Length / 3;
 
                                 //履歴格納
-                                dynamic data1 = m_ThermoLeaf.m_cFelica.HistTempData;
+                                dynamic histTemp = m_ThermoLeaf.m_cFelica.HistTempData;
                                 m_Form1.m_cHistTempData.EffectiveDataCount = EffectiveDataCount;
                                 for (int i = 0; i < EffectiveDataCount; i++)
                                 {
-                                    m_Form1.m_cHistTempData.Element1[i] = data1[i, 0];
-                                    m_Form1.m_cHistTempData.Element2[i] = data1[i, 1];
-                                    m_Form1.m_cHistTempData.Element3[i] = data1[i, 2];
+                                    m_Form1.m_cHistTempData.Element1[i] = histTemp[i, 0];
+                                    m_Form1.m_cHistTempData.Element2[i] = histTemp[i, 1];
+                                    m_Form1.m_cHistTempData.Element3[i] = histTemp[i, 2];
                                 }
                             }
                         }
@@ -457,20 +456,20 @@ namespace ThermoLeaf
                                 int EffectiveDataCount;
                                 EffectiveDataCount = m_ThermoLeaf.m_cFelica.HistHumiData.Length / 3;                               
 
-                                dynamic data2 = m_ThermoLeaf.m_cFelica.HistHumiData;
-                                int yyy = m_ThermoLeaf.GetSampleCounter();
+                                dynamic histHumi = m_ThermoLeaf.m_cFelica.HistHumiData;
+                                int measCount = m_ThermoLeaf.GetSampleCounter();
 
                                 //度数集計
                                 for (int i = 0; i < EffectiveDataCount; i++)
                                 {
-                                    data2[i, 2] = 0;
-                                    for (int j = 0; j < yyy; j++)
+                                    histHumi[i, 2] = 0;
+                                    for (int j = 0; j < measCount; j++)
                                     {
-                                        double lower = data2[i, 0];
-                                        double upper = data2[i, 1];
+                                        double lower = histHumi[i, 0];
+                                        double upper = histHumi[i, 1];
                                         double measValue = m_Form1.m_cMeasTempData[j].Element3;
                                         if (lower <= measValue && upper > measValue)
-                                            data2[i, 2]++;
+                                            histHumi[i, 2]++;
                                     }
                                 }
 
@@ -478,11 +477,11 @@ namespace ThermoLeaf
                                 m_Form1.m_cHistHumiData.EffectiveDataCount = EffectiveDataCount;
                                 for (int i = 0; i < EffectiveDataCount; i++)
                                 {
-                                    m_Form1.m_cHistHumiData.Element1[i] = data2[i, 0];
-                                    m_Form1.m_cHistHumiData.Element2[i] = data2[i, 1];
+                                    m_Form1.m_cHistHumiData.Element1[i] = histHumi[i, 0];
+                                    m_Form1.m_cHistHumiData.Element2[i] = histHumi[i, 1];
                                     if (m_Form1.m_Env_Read.Mode == 0)
                                     {
-                                        m_Form1.m_cHistHumiData.Element3[i] = data2[i, 2];
+                                        m_Form1.m_cHistHumiData.Element3[i] = histHumi[i, 2];
                                     }
                                     else
                                     {
@@ -643,10 +642,10 @@ namespace ThermoLeaf
                             return;
                         }
 
-                        string buff1 = "";
-                        string buff2 = "";
+                        string titleBuf = "";
+                        string memoBuf = "";
                         envRecd = new QUARERALoggerV2.C_EnvironmentType();
-                        ret = CMeasFile.MeasEnvRead(ref buff1, ref buff2, ref envRecd);
+                        ret = CMeasFile.MeasEnvRead(ref titleBuf, ref memoBuf, ref envRecd);
                         if (ret != 0)
                         {
                             wkbuff = "セーブデータ・環境設定リード失敗:[" + ret + "]";
@@ -681,8 +680,8 @@ namespace ThermoLeaf
 
                         m_Form1.m_Env_Read = envRecd;
 
-                        m_Form1.m_ReadMemo = buff2;
-                        m_Form1.m_ReadTitle = buff1;
+                        m_Form1.m_ReadMemo = memoBuf;
+                        m_Form1.m_ReadTitle = titleBuf;
 
                         m_Stareg[wki] += 1;
                         break;
@@ -826,7 +825,7 @@ namespace ThermoLeaf
                         m_Form1.FormControlEnable(m_Form1.button2083, true);
                         m_Form1.FormControlEnable(m_Form1.tabControl1, true);
                         m_Form1.SetProgressBar(m_Form1.progressBar1051, 0, false);
-                        m_Stareg[wki] = MAIN_C;
+                        m_Stareg[wki] = 0;
                         break;
                 }
             }
@@ -953,9 +952,7 @@ namespace ThermoLeaf
                         m_LastErrorMessage = "測定を中止しました。";
                         m_Form1.MyErrorMessageBox(CLog._WARNING_C, m_LastErrorMessage, "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                        string SystemFlg;
-                        SystemFlg = "記録停止";
-                        m_Form1.SetTextBox(m_Form1.textBox1002, SystemFlg);
+                        m_Form1.SetTextBox(m_Form1.textBox1002, "記録停止");
 
                         m_Form1.SetComStatesDisp(1, "完了", m_接続色);
                         m_Stareg[wki] = 100;
@@ -1334,7 +1331,6 @@ namespace ThermoLeaf
                     case 1:
                         break;
 
-                    //*************** entry
                     case 99:
                         m_Stareg[wki] = 100;
                         break;
@@ -1371,7 +1367,7 @@ namespace ThermoLeaf
                         break;
 
                     case 100:
-                        m_Stareg[wki] = MAIN_C;
+                        m_Stareg[wki] = 0;
                         break;
                 }
             }
@@ -1414,11 +1410,9 @@ namespace ThermoLeaf
             int wki;
             int ret;
 
-            QUARERALoggerV2.C_EnvironmentType envRecd = null;
             string Title_regist = "";
             string Memo_regist = "";
             string Messege = "";
-            string Serial = "";
 
             wki = MAIN_SETUP_BTN2082;
 
@@ -1573,8 +1567,7 @@ namespace ThermoLeaf
                         }
 
                         //ユーザーID
-                        bool num = IsHexString(m_Form1.textBox2054.Text);
-                        if (num == false)
+                        if (IsHexString(m_Form1.textBox2054.Text) == false)
                         {
                             Messege = "ユーザーIDの値が正しくありません。\n\r入力内容を再度確認してください。";
                             m_Form1.MyErrorMessageBox(CLog._WARNING_C, Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1621,14 +1614,10 @@ namespace ThermoLeaf
                         }
 
                         //開始時刻
-                        string StartTime;
-                        StartTime = m_Form1.dateTimePicker2060.Text;
-                        envRecd2.StartTime = DateTime.Parse(StartTime);
+                        envRecd2.StartTime = DateTime.Parse(m_Form1.dateTimePicker2060.Text);
 
                         //終了時刻
-                        string EndTime;
-                        EndTime = m_Form1.dateTimePicker2061.Text;
-                        envRecd2.EndTime = DateTime.Parse(EndTime);
+                        envRecd2.EndTime = DateTime.Parse(m_Form1.dateTimePicker2061.Text);
 
                         //時刻差チェック（本体時刻<->測定開始）
 
@@ -1670,22 +1659,16 @@ namespace ThermoLeaf
                         }
 
                         //サンプリング
-                        string Sampling;
-                        Sampling = m_Form1.numericUpDown2062.Value.ToString();
-                        envRecd2.Sampling = int.Parse(Sampling);
+                        envRecd2.Sampling = int.Parse(m_Form1.numericUpDown2062.Value.ToString());
                         envRecd2.SamplingSec = false;
 
                         envRecd2.SettingTime = DateTime.Parse(m_Form1.textBox2072.Text);
 
                         //温度オーバー　Hi
-                        string UperTemp;
-                        UperTemp = m_Form1.numericUpDown2075.Value.ToString();
-                        envRecd2.ThresholdTempHigh = double.Parse(UperTemp);
+                        envRecd2.ThresholdTempHigh = double.Parse(m_Form1.numericUpDown2075.Value.ToString());
 
                         //温度オーバー　Low
-                        string UnderTemp;
-                        UnderTemp = m_Form1.numericUpDown2078.Value.ToString();
-                        envRecd2.ThresholdTempLow = double.Parse(UnderTemp);
+                        envRecd2.ThresholdTempLow = double.Parse(m_Form1.numericUpDown2078.Value.ToString());
 
                         //温度の比較チェック
                         if (envRecd2.ThresholdTempHigh <= envRecd2.ThresholdTempLow)
@@ -1699,17 +1682,10 @@ namespace ThermoLeaf
                         }
 
                         //湿度オーバー　Hi
-                        string Uper;
-                        double wki_double;
-                        Uper = m_Form1.numericUpDown2076.Value.ToString();
-                        wki_double = double.Parse(Uper);
-                        envRecd2.ThresholdHumiHigh = (int)wki_double;
+                        envRecd2.ThresholdHumiHigh = (int)double.Parse(m_Form1.numericUpDown2076.Value.ToString());
 
                         //湿度オーバー　Low
-                        string Lower;
-                        Lower = m_Form1.numericUpDown2079.Value.ToString();
-                        wki_double = double.Parse(Lower);
-                        envRecd2.ThresholdHumiLow = (int)wki_double;
+                        envRecd2.ThresholdHumiLow = (int)double.Parse(m_Form1.numericUpDown2079.Value.ToString());
 
                         //湿度の比較チェック
                         if ((envRecd2.ThresholdHumiHigh <= envRecd2.ThresholdHumiLow)
@@ -1724,14 +1700,10 @@ namespace ThermoLeaf
                         }
 
                         //ThresholdCounterTemp
-                        string ThresholdCounterTemp;
-                        ThresholdCounterTemp = m_Form1.numericUpDown2080.Value.ToString();
-                        envRecd2.ThresholdCounterTemp = int.Parse(ThresholdCounterTemp);
+                        envRecd2.ThresholdCounterTemp = int.Parse(m_Form1.numericUpDown2080.Value.ToString());
 
                         //ThresholdCounterHumi
-                        string ThresholdCounterHumi;
-                        ThresholdCounterHumi = m_Form1.numericUpDown2081.Value.ToString();
-                        envRecd2.ThresholdCounterHumi = int.Parse(ThresholdCounterHumi);
+                        envRecd2.ThresholdCounterHumi = int.Parse(m_Form1.numericUpDown2081.Value.ToString());
 
                         Messege = "設定を完了します。\n\r保存データが削除されます、よろしいですか？";
                         DialogResult dia = m_Form1.MyMessageBox(Messege, "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
@@ -1774,12 +1746,7 @@ namespace ThermoLeaf
                         m_Form1.SetProgressBar(m_Form1.progressBar2085, 295, true);
 
                         //メモ書込
-                        string titleBuf;
-                        string memoBuf;
-                        titleBuf = m_Form1.textBox2050.Text;
-                        memoBuf = m_Form1.textBox2052.Text;
-
-                        ret = m_ThermoLeaf.MemoWrite(titleBuf, memoBuf);
+                        ret = m_ThermoLeaf.MemoWrite(m_Form1.textBox2050.Text, m_Form1.textBox2052.Text);
                         if (ret != 0)
                         {
                             Messege = "サーモリーフ設定、メモ書き込みエラー:[" + ret + "]";
@@ -1806,9 +1773,7 @@ namespace ThermoLeaf
                             return;
                         }
 
-                        Serial = m_Form1.m_Env_Write.Serial;
-
-                        m_Form1.SetTextBox(m_Form1.textBox2053, Serial);
+                        m_Form1.SetTextBox(m_Form1.textBox2053, m_Form1.m_Env_Write.Serial);
                         m_Form1.SetProgressBar(m_Form1.progressBar2085, 300, true);
                         m_Form1.ActionDisp(2, "サーモリーフ設定完了", 0, false);
                         m_Form1.SetComStatesDisp(2, "完了", m_接続色);
@@ -1816,19 +1781,19 @@ namespace ThermoLeaf
 
                         //メッセージ　開始時間前　分かりやすくする
                         //測定開始時刻
-                        DateTime wk111 = DateTime.Parse(m_Form1.dateTimePicker2060.Text);
+                        DateTime wkStartTime = DateTime.Parse(m_Form1.dateTimePicker2060.Text);
 
                         //（ユーザー設定）現在時刻
-                        DateTime wk222 = DateTime.Parse(m_Form1.textBox2072.Text);
+                        DateTime wkSettingTime = DateTime.Parse(m_Form1.textBox2072.Text);
 
                         TimeSpan wkdiff2 = new TimeSpan(0, 0, 0, 0);
 
-                        m_Form1.GetTimeDiff(wk111, wk222, ref wkdiff2);
+                        m_Form1.GetTimeDiff(wkStartTime, wkSettingTime, ref wkdiff2);
 
                         if (wkdiff2.Days != 0)
                         {
                             string wkbuff2 = string.Format("({0}日と{1}時間{2,0:D2}分", wkdiff2.Days, wkdiff2.Hours, wkdiff2.Minutes);
-                            Messege = wk111.ToString("開始時間：yyyy年MM月dd日 HH時mm分\n\r")
+                            Messege = wkStartTime.ToString("開始時間：yyyy年MM月dd日 HH時mm分\n\r")
                                 + wkbuff2 + "後に測定を開始します。)";
                             m_Form1.MyMessageBox(Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
@@ -1837,14 +1802,14 @@ namespace ThermoLeaf
                             if (wkdiff2.Hours != 0)
                             {
                                 string wkbuff2 = string.Format("({1}時間{2,0:D2}分", wkdiff2.Days, wkdiff2.Hours, wkdiff2.Minutes);
-                                Messege = wk111.ToString("開始時間：yyyy年MM月dd日 HH時mm分\n\r")
+                                Messege = wkStartTime.ToString("開始時間：yyyy年MM月dd日 HH時mm分\n\r")
                                     + wkbuff2 + "後に測定を開始します。)";
                                 m_Form1.MyMessageBox(Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
                             else
                             {
                                 string wkbuff2 = string.Format("({2,0:D2}分", wkdiff2.Days, wkdiff2.Hours, wkdiff2.Minutes);
-                                Messege = wk111.ToString("開始時間：yyyy年MM月dd日 HH時mm分\n\r")
+                                Messege = wkStartTime.ToString("開始時間：yyyy年MM月dd日 HH時mm分\n\r")
                                     + wkbuff2 + "後に測定を開始します。)";
                                 m_Form1.MyMessageBox(Messege, "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
@@ -1862,7 +1827,7 @@ namespace ThermoLeaf
 
                     case 100:
                         m_ThermoLeaf.UnInit();
-                        m_Stareg[wki] = MAIN_C;
+                        m_Stareg[wki] = 0;
                         m_Form1.m_GetBtn2082();
                         m_Form1.SetProgressBar(m_Form1.progressBar2085, 0, false);
                         break;
@@ -2025,7 +1990,7 @@ namespace ThermoLeaf
                         m_Form1.SetComStatesDisp(2, "完了", m_接続色);
 
                         //オンリードコントロール有効化
-                        Set_Tab1_Contorol(true);
+                        Set_Tab2_Control(true);
 
                         //データセット
                         m_Form1.DispForm_Tab2();
@@ -2047,7 +2012,7 @@ namespace ThermoLeaf
                         m_Form1.SetComStatesDisp(2, "失敗", m_異常色);
 
                         m_Form1.DispForm_TabDataClear(2);
-                        Set_Tab1_Contorol(false);
+                        Set_Tab2_Control(false);
 
                         break;
 
@@ -2069,7 +2034,7 @@ namespace ThermoLeaf
             }
         }
 
-        public static void Set_Tab1_Contorol(bool _check)
+        public static void Set_Tab2_Control(bool _check)
         {
             m_Form1.FormControlEnable(m_Form1.button2082, _check);
             m_Form1.FormControlEnable(m_Form1.textBox2050, _check);
@@ -2093,9 +2058,7 @@ namespace ThermoLeaf
                 return false;
             }
 
-            string s = _s;
-
-            foreach (char c in s)
+            foreach (char c in _s)
             {
                 if (!Uri.IsHexDigit(c))
                 {
@@ -2188,7 +2151,7 @@ namespace ThermoLeaf
                         break;
 
                     case 100:
-                        m_Stareg[wki] = MAIN_C;
+                        m_Stareg[wki] = 0;
                         break;
                 }
             }
@@ -2205,7 +2168,7 @@ namespace ThermoLeaf
         /// <returns>0:正常/-1:入力チェックエラー/1:処理エラー</returns>
         private static int GetTab3Data()
         {
-            string wki;
+            string wkstr;
             double wkdouble, wkdouble2;
             int value, Ret;
             try
@@ -2236,8 +2199,8 @@ namespace ThermoLeaf
                 else CIniFile.m_TextInfoPrint = 0;
 
                 // 温度  最大値
-                wki = m_Form1.numericUpDown3200.Value.ToString();
-                if (double.TryParse(wki, out wkdouble) == false)
+                wkstr = m_Form1.numericUpDown3200.Value.ToString();
+                if (double.TryParse(wkstr, out wkdouble) == false)
                 {
                     m_Form1.MyMessageBox("「温度 最大値(-40～85)」の値が正しくありません。\n\r入力内容を確認してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     m_Form1.FormControlFocus(m_Form1.numericUpDown3200);
@@ -2246,8 +2209,8 @@ namespace ThermoLeaf
                     return Ret;
                 }
                 // 温度 最小値
-                wki = m_Form1.numericUpDown3202.Value.ToString();
-                if (double.TryParse(wki, out wkdouble2) == false)
+                wkstr = m_Form1.numericUpDown3202.Value.ToString();
+                if (double.TryParse(wkstr, out wkdouble2) == false)
                 {
                     m_Form1.MyMessageBox("「温度 最小値(-40～85)の値が正しくありません。\n\r入力内容を確認してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     m_Form1.FormControlFocus(m_Form1.numericUpDown3202);
@@ -2269,8 +2232,8 @@ namespace ThermoLeaf
                 CIniFile.m_TempMin = (int)(wkdouble2 * 10);
 
                 // 湿度  最大値
-                wki = m_Form1.numericUpDown3201.Value.ToString();
-                if (double.TryParse(wki, out wkdouble) == false)
+                wkstr = m_Form1.numericUpDown3201.Value.ToString();
+                if (double.TryParse(wkstr, out wkdouble) == false)
                 {
                     m_Form1.MyMessageBox("「湿度 最大値(0～100)」の値が正しくありません。\n\r入力内容を確認してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     m_Form1.FormControlFocus(m_Form1.numericUpDown3201);
@@ -2279,8 +2242,8 @@ namespace ThermoLeaf
                     return Ret;
                 }
                 // 湿度  最小値
-                wki = m_Form1.numericUpDown3203.Value.ToString();
-                if (double.TryParse(wki, out wkdouble2) == false)
+                wkstr = m_Form1.numericUpDown3203.Value.ToString();
+                if (double.TryParse(wkstr, out wkdouble2) == false)
                 {
                     m_Form1.MyMessageBox("「湿度 最小値(0～100)」の値が正しくありません。\n\r入力内容を確認してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     m_Form1.FormControlFocus(m_Form1.numericUpDown3203);
@@ -2301,8 +2264,8 @@ namespace ThermoLeaf
                 CIniFile.m_HumiMax = (int)(wkdouble * 10);
                 CIniFile.m_HumiMin = (int)(wkdouble2 * 10);
 
-                wki = m_Form1.numericUpDown3204.Value.ToString();
-                if (int.TryParse(wki, out value) == false)
+                wkstr = m_Form1.numericUpDown3204.Value.ToString();
+                if (int.TryParse(wkstr, out value) == false)
                 {
                     m_Form1.MyMessageBox("「最新のデータより取得する範囲(0～999999)」の値が正しくありません。\n\r入力内容を確認してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     m_Form1.FormControlFocus(m_Form1.numericUpDown3204);
