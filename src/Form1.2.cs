@@ -20,7 +20,7 @@ namespace ThermoLeaf
 
         #region フォーム１ 通信
 
-        public void SetGroupBox(GroupBox _Control, bool _visible)
+        public void SetGroupBox(GroupBox _Control, bool _enabled)
         {
             try
             {
@@ -30,12 +30,12 @@ namespace ThermoLeaf
                 {
                     this.Invoke(new MethodInvoker(() =>
                     {
-                        SetGroupBox(_Control, _visible);
+                        SetGroupBox(_Control, _enabled);
                     }));
                 }
                 else
                 {
-                    _Control.Enabled = _visible;
+                    _Control.Enabled = _enabled;
                 }
             }
             catch (Exception ex)
@@ -95,7 +95,7 @@ namespace ThermoLeaf
             }
         }
 
-        public DialogResult MyMessageBox(string str1, string str2, MessageBoxButtons _BtnState, MessageBoxIcon _Icon, Form _Form = null)
+        public DialogResult MyMessageBox(string _MessageStr, string _CaptionStr, MessageBoxButtons _BtnState, MessageBoxIcon _Icon, Form _Form = null)
         {
             m_dResult = DialogResult.None;
             try
@@ -104,18 +104,18 @@ namespace ThermoLeaf
                 {
                     this.Invoke(new MethodInvoker(() =>
                     {
-                        MyMessageBox(str1, str2, _BtnState, _Icon, _Form);
+                        MyMessageBox(_MessageStr, _CaptionStr, _BtnState, _Icon, _Form);
                     }));
                 }
                 else
                 {
                     if (_Form != null)
                     {
-                        m_dResult = CMessageBox.MsgBox.Show(_Form, str1, str2, _BtnState, _Icon);
+                        m_dResult = CMessageBox.MsgBox.Show(_Form, _MessageStr, _CaptionStr, _BtnState, _Icon);
                     }
                     else
                     {
-                        m_dResult = CMessageBox.MsgBox.Show(this, str1, str2, _BtnState, _Icon);
+                        m_dResult = CMessageBox.MsgBox.Show(this, _MessageStr, _CaptionStr, _BtnState, _Icon);
                     }
 
                 }
@@ -126,7 +126,7 @@ namespace ThermoLeaf
             }
             return m_dResult;
         }
-        public DialogResult MyErrorMessageBox(int _ErrorLevel, string str1, string str2, MessageBoxButtons _BtnState, MessageBoxIcon _Icon)
+        public DialogResult MyErrorMessageBox(int _ErrorLevel, string _MessageStr, string _CaptionStr, MessageBoxButtons _BtnState, MessageBoxIcon _Icon)
         {
             m_dResult = DialogResult.None;
             try
@@ -135,14 +135,14 @@ namespace ThermoLeaf
                 {
                     this.Invoke(new MethodInvoker(() =>
                     {
-                        MyErrorMessageBox(_ErrorLevel, str1, str2, _BtnState, _Icon);
+                        MyErrorMessageBox(_ErrorLevel, _MessageStr, _CaptionStr, _BtnState, _Icon);
                     }));
                 }
                 else
                 {
-                    CLog.PutLine(_ErrorLevel, str1, "MyErrorMessageBox");
+                    CLog.PutLine(_ErrorLevel, _MessageStr, "MyErrorMessageBox");
 
-                    m_dResult = CMessageBox.MsgBox.Show(this, str1, str2, _BtnState, _Icon);
+                    m_dResult = CMessageBox.MsgBox.Show(this, _MessageStr, _CaptionStr, _BtnState, _Icon);
                 }
             }
             catch (Exception ex)
@@ -701,11 +701,11 @@ namespace ThermoLeaf
             Form_Report3 m_report3 = null;
             Form_Report m_freport = null;
 
-            bool _Jikouk, _onndo, _situdol;
+            bool _measData, _tempHist, _humiHist;
 
-            _Jikouk = false;
-            _onndo = false;
-            _situdol = false;
+            _measData = false;
+            _tempHist = false;
+            _humiHist = false;
 
             try
             {
@@ -733,9 +733,9 @@ namespace ThermoLeaf
                 if (m_freport.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     s = GetFileName();                      //ファイル名取得  01/28移動
-                    _situdol = m_freport.checkBox3.Checked;          //   20180817
-                    _onndo = m_freport.checkBox2.Checked;
-                    _Jikouk = m_freport.checkBox1.Checked;
+                    _humiHist = m_freport.checkBox3.Checked;          //   20180817
+                    _tempHist = m_freport.checkBox2.Checked;
+                    _measData = m_freport.checkBox1.Checked;
 
                     m_freport.Dispose();
                     m_freport = null;
@@ -743,19 +743,19 @@ namespace ThermoLeaf
                     //報告書作成
                     MouseCursorWaitSet(true);
 
-                    if (_situdol)
+                    if (_humiHist)
                     {
                         m_report3 = new Form_Report3(this, "[湿度 ヒストグラム]-" + s);
                         m_PrintfFormManageTable[2] = m_report3;
                         m_report3.Show();
                     }
-                    if (_onndo)
+                    if (_tempHist)
                     {
                         m_report2 = new Form_Report2(this, "[温度 ヒストグラム]-" + s);
                         m_PrintfFormManageTable[1] = m_report2;
                         m_report2.Show();
                     }
-                    if (_Jikouk)
+                    if (_measData)
                     {
                         m_report1 = new Form_Report1(this, "[測定 データ]-" + s);
                         m_PrintfFormManageTable[0] = m_report1;

@@ -95,8 +95,8 @@ namespace ThermoLeaf
 
                 // Only 0 selects radioButton3050; every other value falls through to
                 // radioButton3051, and the measurement layout below follows the same rule.
-                if (CIniFile.m_PictureSaveFormat == 0) SetRadioButton(radioButton3050, true);  //bmp
-                else SetRadioButton(radioButton3051, true);  //jpg
+                if (CIniFile.m_PictureSaveFormat == 0) SetRadioButton(radioButton3050, true);  //jpg
+                else SetRadioButton(radioButton3051, true);  //bmp
 
                 if (CIniFile.m_MeasurementFormat == 0) SetRadioButton(radioButton3100, true);  //表順
                 else SetRadioButton(radioButton3101, true);  //左右表示
@@ -107,22 +107,22 @@ namespace ThermoLeaf
                 else SetCheckBox(checkBox3152, false);  //オプション文字情報付加
 
                 //温度上下限
-                double wk = (double)CIniFile.m_TempMax;
+                double wk = CIniFile.m_TempMax;
                 // CIniFile holds temperatures in tenths of a degree, so 255 is shown as "25.5" and
                 // -50 as "-5.0", always with one decimal place.
                 SetnumericUpDown(numericUpDown3200, (wk / 10).ToString("0.0"));
 
-                wk = (double)CIniFile.m_TempMin;
+                wk = CIniFile.m_TempMin;
                 SetnumericUpDown(numericUpDown3202, (wk / 10).ToString("0.0"));
 
                 //湿度上下限
-                wk = (double)CIniFile.m_HumiMax;
-                // Humidity uses the same tenths scale, but the empty format string gives general
-                // formatting, so 650 appears as "65" and 655 as "65.5".
-                SetnumericUpDown(numericUpDown3201, (wk / 10).ToString(""));
+                wk = CIniFile.m_HumiMax;
+                // Humidity uses the same tenths scale, but in general formatting, so 650 appears as
+                // "65" and 655 as "65.5".
+                SetnumericUpDown(numericUpDown3201, (wk / 10).ToString());
 
-                wk = (double)CIniFile.m_HumiMin;
-                SetnumericUpDown(numericUpDown3203, (wk / 10).ToString(""));
+                wk = CIniFile.m_HumiMin;
+                SetnumericUpDown(numericUpDown3203, (wk / 10).ToString());
 
                 // m_Scorp is passed through unscaled, unlike the four limits above.
                 SetnumericUpDown(numericUpDown3204, CIniFile.m_Scorp.ToString());  //Scorp
@@ -390,19 +390,19 @@ namespace ThermoLeaf
         {
             try
             {
-                double wer;
+                double value;
                 // The decimal value is turned into text and parsed back as a double, both under
                 // the current culture, then scaled to tenths; the int cast drops any fraction, so
                 // 25.5 becomes 255 and -5.0 becomes -50.
-                string weri = numericUpDown3200.Value.ToString();
-                if (double.TryParse(weri, out wer))
+                string valueStr = numericUpDown3200.Value.ToString();
+                if (double.TryParse(valueStr, out value))
                 {
-                    wer *= 10;
+                    value *= 10;
                     // Comparing the scaled integer, not the shown text, means a value that rounds
                     // to the stored tenths leaves m_KankyouEdit untouched.
-                    if (CIniFile.m_TempMax != (int)wer)
+                    if (CIniFile.m_TempMax != (int)value)
                     {
-                        CIniFile.m_TempMax = (int)wer;
+                        CIniFile.m_TempMax = (int)value;
                         m_KankyouEdit = 1;
                     }
                 }
@@ -425,16 +425,16 @@ namespace ThermoLeaf
         {
             try
             {
-                double wer;
+                double value;
                 // Same tenths conversion and comparison as the upper temperature limit, stored
                 // into m_TempMin.
-                string weri = numericUpDown3202.Value.ToString();
-                if (double.TryParse(weri, out wer))
+                string valueStr = numericUpDown3202.Value.ToString();
+                if (double.TryParse(valueStr, out value))
                 {
-                    wer *= 10;
-                    if (CIniFile.m_TempMin != (int)wer)
+                    value *= 10;
+                    if (CIniFile.m_TempMin != (int)value)
                     {
-                        CIniFile.m_TempMin = (int)wer;
+                        CIniFile.m_TempMin = (int)value;
                         m_KankyouEdit = 1;
                     }
                 }
@@ -458,16 +458,16 @@ namespace ThermoLeaf
         {
             try
             {
-                double wer;
+                double value;
                 // Humidity limits get the same tenths conversion into m_HumiMax, but no colour
                 // change for negative values.
-                string weri = numericUpDown3201.Value.ToString();
-                if (double.TryParse(weri, out wer))
+                string valueStr = numericUpDown3201.Value.ToString();
+                if (double.TryParse(valueStr, out value))
                 {
-                    wer *= 10;
-                    if (CIniFile.m_HumiMax != (int)wer)
+                    value *= 10;
+                    if (CIniFile.m_HumiMax != (int)value)
                     {
-                        CIniFile.m_HumiMax = (int)wer;
+                        CIniFile.m_HumiMax = (int)value;
                         m_KankyouEdit = 1;
                     }
                 }
@@ -479,15 +479,15 @@ namespace ThermoLeaf
         {
             try
             {
-                double wer;
+                double value;
                 // Same conversion as the upper humidity limit, stored into m_HumiMin.
-                string weri = numericUpDown3203.Value.ToString();
-                if (double.TryParse(weri, out wer))
+                string valueStr = numericUpDown3203.Value.ToString();
+                if (double.TryParse(valueStr, out value))
                 {
-                    wer *= 10;
-                    if (CIniFile.m_HumiMin != (int)wer)
+                    value *= 10;
+                    if (CIniFile.m_HumiMin != (int)value)
                     {
-                        CIniFile.m_HumiMin = (int)wer;
+                        CIniFile.m_HumiMin = (int)value;
                         m_KankyouEdit = 1;
                     }
                 }
@@ -502,15 +502,15 @@ namespace ThermoLeaf
         {
             try
             {
-                int weri;
-                string wer = numericUpDown3204.Value.ToString();
+                int value;
+                string valueStr = numericUpDown3204.Value.ToString();
                 // The value's text must parse as a whole number; text with a decimal part fails
                 // int.TryParse, and m_Scorp then keeps its previous value.
-                if (int.TryParse(wer, out weri))
+                if (int.TryParse(valueStr, out value))
                 {
-                    if (CIniFile.m_Scorp != weri)
+                    if (CIniFile.m_Scorp != value)
                     {
-                        CIniFile.m_Scorp = weri;
+                        CIniFile.m_Scorp = value;
                         m_KankyouEdit = 1;
                     }
                 }

@@ -566,7 +566,7 @@ namespace ThermoLeaf
         #region Tab2 method
 
         #region Tab2 Access method
-        public void SetTab1Tab2Control(bool _checked)
+        public void SetTab1Tab2Control(bool _enabled)
         {
             try
             {
@@ -574,7 +574,7 @@ namespace ThermoLeaf
                 {
                     if (m_TabBtnMaskFcont[i] != null)
                     {
-                        FormControlEnable(m_TabBtnMaskFcont[i], _checked);
+                        FormControlEnable(m_TabBtnMaskFcont[i], _enabled);
                     }
                     else
                     {
