@@ -25,7 +25,7 @@ namespace ThermoLeaf
         /// empty before building, so after a failed load it holds the text of the last failure that
         /// reached a catch block. It is public, so the caller can read it once the form is closed.
         /// </summary>
-        public string m_LasrErrorMessage;
+        public string m_LastErrorMessage;
         /// <summary>
         /// Title passed to the two-argument constructor. Load uses it both for the window caption
         /// and for the report's DisplayName.
@@ -91,7 +91,7 @@ namespace ThermoLeaf
             {
                 // Cleared so that a message left from an earlier run does not survive a successful
                 // load.
-                m_LasrErrorMessage = "";
+                m_LastErrorMessage = "";
 
                 Text = m_TitleNameStr;
                 // This form never passes report parameters; all content reaches the report through
@@ -129,8 +129,8 @@ namespace ThermoLeaf
             {
                 // Catches failures outside Init, such as one thrown by ReportViewerPageSet or by a
                 // null m_Form1. The message is kept and logged before the same dialog is shown.
-                m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
+                m_LastErrorMessage = ex.Message;
+                CLog.PutLine(CLog._ERROR_C, m_LastErrorMessage);
                 MessageBox.Show(ErrMsg, "確認", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
                 Close();
@@ -238,8 +238,8 @@ namespace ThermoLeaf
                 // The -1 here is kept apart from the stage numbers 1 to 6, so the caller can tell
                 // an exception in Init from a builder that failed.
                 ret = -1;
-                m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
+                m_LastErrorMessage = ex.Message;
+                CLog.PutLine(CLog._ERROR_C, m_LastErrorMessage);
             }
 
             return ret;
@@ -267,25 +267,25 @@ namespace ThermoLeaf
 
                 row1.BeginEdit();
 
-                string strSamplingSec = "";
+                string strHeader = "";
 
                 // The header is a single line of text: user ID, serial number, location number and
                 // start time, each followed by four spaces.
-                strSamplingSec = "ユーザーID：" + _form1.m_Env_Read.UserID + "    ";
+                strHeader = "ユーザーID：" + _form1.m_Env_Read.UserID + "    ";
 
-                strSamplingSec +=  "シリアル番号：" + _form1.m_Env_Read.Serial + "    ";
-                strSamplingSec += "番号：" + _form1.m_Env_Read.UsePlace.ToString()+ "    ";
+                strHeader +=  "シリアル番号：" + _form1.m_Env_Read.Serial + "    ";
+                strHeader += "番号：" + _form1.m_Env_Read.UsePlace.ToString()+ "    ";
                 // SamplingSec selects the format of the start time: "G" includes seconds and "g"
                 // leaves them out, both in the current culture's pattern.
                 if (_form1.m_Env_Read.SamplingSec == true)
                 {
-                    strSamplingSec += "測定開始 日時：" + _form1.m_Env_Read.StartTime.ToString("G");
+                    strHeader += "測定開始 日時：" + _form1.m_Env_Read.StartTime.ToString("G");
                 }
                 else
                 {
-                    strSamplingSec += "測定開始 日時：" + _form1.m_Env_Read.StartTime.ToString("g");
+                    strHeader += "測定開始 日時：" + _form1.m_Env_Read.StartTime.ToString("g");
                 }
-                row1.ヘッダ文字 = strSamplingSec;
+                row1.ヘッダ文字 = strHeader;
                 row1.EndEdit();
 
                 // The DataSet holds exactly one header row, which the report reads as its single
@@ -308,8 +308,8 @@ namespace ThermoLeaf
             {
                 // The exception is logged at level 2, and Init turns this -1 into stage code 1.
                 ret = -1;
-                m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
+                m_LastErrorMessage = ex.Message;
+                CLog.PutLine(CLog._ERROR_C, m_LastErrorMessage);
             }
 
             return ret;
@@ -480,8 +480,8 @@ namespace ThermoLeaf
             catch (Exception ex)
             {
                 ret = -1;
-                m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
+                m_LastErrorMessage = ex.Message;
+                CLog.PutLine(CLog._ERROR_C, m_LastErrorMessage);
             }
 
             return ret;
@@ -500,43 +500,43 @@ namespace ThermoLeaf
                     ReportDataSource _reportdatasource1;
 
                     // データセットにデータ登録
-                    Control[] ctr1h = new Control[24];
+                    Control[] Ctrl3 = new Control[24];
 
                     // The array holds eight triples in report order: a row label, then its
                     // temperature text box, then its humidity text box. Adding a statistic means
                     // three more entries, a larger array and a higher loop bound.
                     i = 0;
-                    ctr1h[i++] = _form1.label39;        // 最大（temp）
-                    ctr1h[i++] = _form1.textBox1350;
-                    ctr1h[i++] = _form1.textBox1358;
+                    Ctrl3[i++] = _form1.label39;        // 最大（temp）
+                    Ctrl3[i++] = _form1.textBox1350;
+                    Ctrl3[i++] = _form1.textBox1358;
 
-                    ctr1h[i++] = _form1.label48;        // 平均
-                    ctr1h[i++] = _form1.textBox1351;
-                    ctr1h[i++] = _form1.textBox1359;
+                    Ctrl3[i++] = _form1.label48;        // 平均
+                    Ctrl3[i++] = _form1.textBox1351;
+                    Ctrl3[i++] = _form1.textBox1359;
 
-                    ctr1h[i++] = _form1.label49;        // 最小　
-                    ctr1h[i++] = _form1.textBox1352;
-                    ctr1h[i++] = _form1.textBox1360;
+                    Ctrl3[i++] = _form1.label49;        // 最小　
+                    Ctrl3[i++] = _form1.textBox1352;
+                    Ctrl3[i++] = _form1.textBox1360;
 
-                    ctr1h[i++] = _form1.label50;        // 基準上限
-                    ctr1h[i++] = _form1.textBox1353;
-                    ctr1h[i++] = _form1.textBox1361;
+                    Ctrl3[i++] = _form1.label50;        // 基準上限
+                    Ctrl3[i++] = _form1.textBox1353;
+                    Ctrl3[i++] = _form1.textBox1361;
 
-                    ctr1h[i++] = _form1.label51;        // 基準下限
-                    ctr1h[i++] = _form1.textBox1354;
-                    ctr1h[i++] = _form1.textBox1362;
+                    Ctrl3[i++] = _form1.label51;        // 基準下限
+                    Ctrl3[i++] = _form1.textBox1354;
+                    Ctrl3[i++] = _form1.textBox1362;
 
-                    ctr1h[i++] = _form1.label52;        // 上限超え回数
-                    ctr1h[i++] = _form1.textBox1355;
-                    ctr1h[i++] = _form1.textBox1363;
+                    Ctrl3[i++] = _form1.label52;        // 上限超え回数
+                    Ctrl3[i++] = _form1.textBox1355;
+                    Ctrl3[i++] = _form1.textBox1363;
 
-                    ctr1h[i++] = _form1.label53;        // 下限下回り回数
-                    ctr1h[i++] = _form1.textBox1356;
-                    ctr1h[i++] = _form1.textBox1364;
+                    Ctrl3[i++] = _form1.label53;        // 下限下回り回数
+                    Ctrl3[i++] = _form1.textBox1356;
+                    Ctrl3[i++] = _form1.textBox1364;
 
-                    ctr1h[i++] = _form1.label54;        // 上下限超え回数
-                    ctr1h[i++] = _form1.textBox1357;
-                    ctr1h[i++] = _form1.textBox1365;
+                    Ctrl3[i++] = _form1.label54;        // 上下限超え回数
+                    Ctrl3[i++] = _form1.textBox1357;
+                    Ctrl3[i++] = _form1.textBox1365;
 
                     // Each pass turns one triple into a row. i = 0 gives the maximum row from
                     // label39, textBox1350 and textBox1358, and i = 21 gives the last row, so the
@@ -549,31 +549,31 @@ namespace ThermoLeaf
 
                         // The Text values are copied as shown on Form1, without parsing, so the
                         // statistics appear in the report exactly as formatted on screen.
-                        if (String.IsNullOrEmpty(ctr1h[i ].Text) == true)
+                        if (String.IsNullOrEmpty(Ctrl3[i ].Text) == true)
                         {
                             row1.項目 = "";
                         }
                         else
                         {
-                            row1.項目 = ctr1h[i].Text;
+                            row1.項目 = Ctrl3[i].Text;
                         }
 
-                        if (String.IsNullOrEmpty(ctr1h[i + 1].Text) == true)
+                        if (String.IsNullOrEmpty(Ctrl3[i + 1].Text) == true)
                         {
                             row1.温度データ = "";
                         }
                         else
                         {
-                            row1.温度データ = ctr1h[i + 1].Text;
+                            row1.温度データ = Ctrl3[i + 1].Text;
                         }
 
-                        if (String.IsNullOrEmpty(ctr1h[i + 2].Text) == true)
+                        if (String.IsNullOrEmpty(Ctrl3[i + 2].Text) == true)
                         {
                             row1.湿度データ = "";
                         }
                         else
                         {
-                            row1.湿度データ = ctr1h[i+2].Text;
+                            row1.湿度データ = Ctrl3[i+2].Text;
                         }
 
                         row1.EndEdit();
@@ -598,8 +598,8 @@ namespace ThermoLeaf
                 catch (Exception ex)
                 {
                     ret = -1;
-                    m_LasrErrorMessage = ex.Message;
-                    CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
+                    m_LastErrorMessage = ex.Message;
+                    CLog.PutLine(CLog._ERROR_C, m_LastErrorMessage);
                 }
 
             return ret;
@@ -610,7 +610,7 @@ namespace ThermoLeaf
         //============================================================
         private int DataTable1002(Form1 _form1, bool _bSelPrint1, ref DataSet1 _ds)
         {
-            int i, mode, _SampleCounter;
+            int i, _SampleCounter;
             int ret = 0;
 
             // X軸用
@@ -623,7 +623,6 @@ namespace ThermoLeaf
 
             try
             {
-                mode = _form1.m_Env_Read.Mode;                  // Mode：0=温度／湿度共通、1=温度、2：湿度
 
                 _SampleCounter = _form1.m_Env_Read.SampleCounter;   // サンプリング数
 
@@ -790,8 +789,8 @@ namespace ThermoLeaf
             catch (Exception ex)
             {
                 ret = -1;
-                m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
+                m_LastErrorMessage = ex.Message;
+                CLog.PutLine(CLog._ERROR_C, m_LastErrorMessage);
             }
 
             return ret;
@@ -814,10 +813,8 @@ namespace ThermoLeaf
                 String clmData_End;
                 String RowFilter;
 
-                int mode;                   // 温度／湿度、温度、湿度の指定
                 int _SampleCounter;         // フラッシュメモリ格納サンプリングデータ数
 
-                mode = _form1.m_Env_Read.Mode;                
                 _SampleCounter = _form1.m_Env_Read.SampleCounter;
 
                 //************************************
@@ -875,8 +872,8 @@ namespace ThermoLeaf
             catch (Exception ex)
             {
                 ret = -1;
-                m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
+                m_LastErrorMessage = ex.Message;
+                CLog.PutLine(CLog._ERROR_C, m_LastErrorMessage);
             }
 
             return ret;
@@ -887,7 +884,7 @@ namespace ThermoLeaf
         //============================================================
         private int DataTable1003(Form1 _form1, bool _bSelPrint1, ref DataSet1 _ds)
         {
-            int i, mode, _SampleCounter;
+            int i, _SampleCounter;
             int ret = 0;
 
             // X軸用
@@ -900,7 +897,6 @@ namespace ThermoLeaf
 
             try
             {
-                mode = _form1.m_Env_Read.Mode;                  // Mode：0=温度／湿度共通、1=温度、2：湿度
 
                 _SampleCounter = _form1.m_Env_Read.SampleCounter;   // サンプリング数
 
@@ -1053,8 +1049,8 @@ namespace ThermoLeaf
             catch (Exception ex)
             {
                 ret = -1;
-                m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
+                m_LastErrorMessage = ex.Message;
+                CLog.PutLine(CLog._ERROR_C, m_LastErrorMessage);
             }
 
             return ret;
@@ -1109,7 +1105,7 @@ namespace ThermoLeaf
                 // Page layout: 4 columns of 34 rows, so one page holds 136 readings.
                 int num_col = 4;                // 列数
                 int num_item = 34;              // １列に並ぶ件数
-                int num_tmp = num_item * num_col;// レポートへ1ページ転記する件数
+                int num_per_page = num_item * num_col;// レポートへ1ページ転記する件数
 
                 int mode;           // Mode：0=温度／湿度共通、1=温度、2：湿度
                 // Index of the reading in column 1 of the current row; columns 2 to 4 read the
@@ -1124,10 +1120,10 @@ namespace ThermoLeaf
                 _SampleCounter = _form1.m_Env_Read.SampleCounter;
 
                 // 割り算
-                numPage = _form1.m_Env_Read.SampleCounter / num_tmp;
+                numPage = _form1.m_Env_Read.SampleCounter / num_per_page;
 
                 // ページあたりの余り件数
-                numAmari = _form1.m_Env_Read.SampleCounter % num_tmp;
+                numAmari = _form1.m_Env_Read.SampleCounter % num_per_page;
 
                 // Full pages come first. For 300 samples, numPage = 300 / 136 = 2 and numAmari =
                 // 300 % 136 = 28, so readings 0 to 271 fill two pages and 28 remain.
@@ -1429,8 +1425,8 @@ namespace ThermoLeaf
             catch (Exception ex)
             {
                 ret = -1;
-                m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
+                m_LastErrorMessage = ex.Message;
+                CLog.PutLine(CLog._ERROR_C, m_LastErrorMessage);
             }
 
             return ret;
@@ -1453,8 +1449,8 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
+                m_LastErrorMessage = ex.Message;
+                CLog.PutLine(CLog._ERROR_C, m_LastErrorMessage);
             }
             return;
         }

@@ -27,7 +27,7 @@ namespace ThermoLeaf
         /// Message of the most recent caught exception. Load resets it to "" and every catch block
         /// in this class overwrites it, so it holds only the last failure.
         /// </summary>
-        public string m_LasrErrorMessage;
+        public string m_LastErrorMessage;
         /// <summary>
         /// Becomes true only after RefreshReport has run without an exception, that is, after Init
         /// returned 0.
@@ -82,17 +82,17 @@ namespace ThermoLeaf
             // Order matters here: title and display name, then page size through Form1, then Init
             // to add all data sources, and only after that RefreshReport, so the report is
             // rendered once with complete data.
-            string strTemp;
+            string ErrMsg;
 
             // Set before the try block, so the Init failure path and the exception path show the
             // same warning text.
-            strTemp = "温度ヒストグラム・レポート起動に失敗しました。"; 
+            ErrMsg = "温度ヒストグラム・レポート起動に失敗しました。"; 
  
             try
             {
                 // Cleared so that a message left from an earlier run is not read as a failure of
                 // this load.
-                m_LasrErrorMessage = "";
+                m_LastErrorMessage = "";
 
                 //  フォームタイトル設定
                 this.Text = m_TitleNameStr;
@@ -108,7 +108,7 @@ namespace ThermoLeaf
                 {
                     // Init returns a nonzero step code and has already logged any exception, so
                     // here the user only gets the warning and the window closes.
-                    MessageBox.Show( strTemp , "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning );
+                    MessageBox.Show( ErrMsg , "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning );
                     Close();
                     return;
                 }
@@ -123,10 +123,10 @@ namespace ThermoLeaf
             {
                 // Catches exceptions thrown outside Init, such as from ReportViewerPageSet or
                 // RefreshReport, since Init catches its own.
-                m_LasrErrorMessage = ex.Message;
-                CLog.PutLine( CLog._ERROR_C, m_LasrErrorMessage );
+                m_LastErrorMessage = ex.Message;
+                CLog.PutLine( CLog._ERROR_C, m_LastErrorMessage );
 
-                MessageBox.Show(strTemp, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(ErrMsg, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Close();
             }
          }
@@ -218,8 +218,8 @@ namespace ThermoLeaf
                 // Reached only when Init itself throws, for example while constructing the
                 // DataSet2; builder exceptions never reach this point.
                 iRetc = -1;
-                m_LasrErrorMessage = ex.Message;
-                CLog.PutLine( CLog._ERROR_C, m_LasrErrorMessage );
+                m_LastErrorMessage = ex.Message;
+                CLog.PutLine( CLog._ERROR_C, m_LastErrorMessage );
             }
  
             return iRetc;
@@ -276,8 +276,8 @@ namespace ThermoLeaf
              catch ( Exception ex )
             {
                 iRetc = -1;
-                m_LasrErrorMessage = ex.Message;
-                CLog.PutLine( CLog._ERROR_C, m_LasrErrorMessage );
+                m_LastErrorMessage = ex.Message;
+                CLog.PutLine( CLog._ERROR_C, m_LastErrorMessage );
             }
  
             return iRetc;
@@ -441,8 +441,8 @@ namespace ThermoLeaf
              catch ( Exception ex )
             {
                 iRetc = -1;
-                m_LasrErrorMessage = ex.Message;
-                CLog.PutLine( CLog._ERROR_C, m_LasrErrorMessage );
+                m_LastErrorMessage = ex.Message;
+                CLog.PutLine( CLog._ERROR_C, m_LastErrorMessage );
             }
 
             return iRetc;
@@ -450,14 +450,13 @@ namespace ThermoLeaf
 
 
         //  2. 温度履歴
-        private int DataTable2001(Form1 _form1, bool _bSelPrint1, ref ThermoLeaf.Reports.DataSet2 _ds)
+        private int DataTable2001(Form1 _form1, bool _bSelPrint2, ref ThermoLeaf.Reports.DataSet2 _ds)
         {
             // Builds eight summary rows from fixed groups of Form1 controls and registers them as
-            // "DataSet2001". iRetc serves only as an array index, and the result is iRetcA: 0, or
-            // -1 after a logged exception.
-            int iRetc;
+            // "DataSet2001". Returns 0, or -1 after a logged exception.
+            int idx;
 
-            int iRetcA = 0;
+            int iRetc = 0;
 
             try
             {
@@ -471,51 +470,48 @@ namespace ThermoLeaf
 
                 // The 24-slot array is filled in groups of three per report row: label first, then
                 // the two value boxes.
-                iRetc = 0;
+                idx = 0;
 
                 //  1行目
-                Ctrl3[iRetc++] = _form1.label39;
-                Ctrl3[iRetc++] = _form1.textBox1350;
-                Ctrl3[iRetc++] = _form1.textBox1358;
+                Ctrl3[idx++] = _form1.label39;
+                Ctrl3[idx++] = _form1.textBox1350;
+                Ctrl3[idx++] = _form1.textBox1358;
                
                 //  2行目
-                Ctrl3[iRetc++] = _form1.label48;
-                Ctrl3[iRetc++] = _form1.textBox1351;
-                Ctrl3[iRetc++] = _form1.textBox1359;
+                Ctrl3[idx++] = _form1.label48;
+                Ctrl3[idx++] = _form1.textBox1351;
+                Ctrl3[idx++] = _form1.textBox1359;
               
                 //  3行目
-                Ctrl3[iRetc++] = _form1.label49;
-                Ctrl3[iRetc++] = _form1.textBox1352;
-                Ctrl3[iRetc++] = _form1.textBox1360;
+                Ctrl3[idx++] = _form1.label49;
+                Ctrl3[idx++] = _form1.textBox1352;
+                Ctrl3[idx++] = _form1.textBox1360;
                 
                 //  4行目
-                Ctrl3[iRetc++] = _form1.label50;
-                Ctrl3[iRetc++] = _form1.textBox1353;
-                Ctrl3[iRetc++] = _form1.textBox1361;
+                Ctrl3[idx++] = _form1.label50;
+                Ctrl3[idx++] = _form1.textBox1353;
+                Ctrl3[idx++] = _form1.textBox1361;
                 
                 //  5行目
-                Ctrl3[iRetc++] = _form1.label51;
-                Ctrl3[iRetc++] = _form1.textBox1354;
-                Ctrl3[iRetc++] = _form1.textBox1362;
+                Ctrl3[idx++] = _form1.label51;
+                Ctrl3[idx++] = _form1.textBox1354;
+                Ctrl3[idx++] = _form1.textBox1362;
                
                 //  6行目
-                Ctrl3[iRetc++] = _form1.label52;
-                Ctrl3[iRetc++] = _form1.textBox1355;
-                Ctrl3[iRetc++] = _form1.textBox1363;
+                Ctrl3[idx++] = _form1.label52;
+                Ctrl3[idx++] = _form1.textBox1355;
+                Ctrl3[idx++] = _form1.textBox1363;
                 
                 //  7行目
-                Ctrl3[iRetc++] = _form1.label53;
-                Ctrl3[iRetc++] = _form1.textBox1356;
-                Ctrl3[iRetc++] = _form1.textBox1364;
+                Ctrl3[idx++] = _form1.label53;
+                Ctrl3[idx++] = _form1.textBox1356;
+                Ctrl3[idx++] = _form1.textBox1364;
                 
                 //  8行目
-                Ctrl3[iRetc++] = _form1.label54;
-                Ctrl3[iRetc++] = _form1.textBox1357;
-                Ctrl3[iRetc++] = _form1.textBox1365;
+                Ctrl3[idx++] = _form1.label54;
+                Ctrl3[idx++] = _form1.textBox1357;
+                Ctrl3[idx++] = _form1.textBox1365;
             
-
-                // Reset after filling; the loop below uses its own index.
-                iRetc = 0;
 
                 // Steps by 3, so i always points at the label of a group: 0, 3, ..., 21 gives
                 // eight rows.
@@ -558,11 +554,11 @@ namespace ThermoLeaf
             }
              catch ( Exception ex )
             {
-                iRetcA = -1;
-                m_LasrErrorMessage = ex.Message;
-                CLog.PutLine( CLog._ERROR_C, m_LasrErrorMessage );
+                iRetc = -1;
+                m_LastErrorMessage = ex.Message;
+                CLog.PutLine( CLog._ERROR_C, m_LastErrorMessage );
             }
-            return iRetcA;
+            return iRetc;
         }
 
 
@@ -576,8 +572,6 @@ namespace ThermoLeaf
 
 
             int i, j;
-
-            int iType = _form1.m_Env_Read.Mode;
 
             try
             {
@@ -743,8 +737,8 @@ namespace ThermoLeaf
              catch ( Exception ex )
             {
                 iRetc = -1;
-                m_LasrErrorMessage = ex.Message;
-                CLog.PutLine( CLog._ERROR_C, m_LasrErrorMessage );
+                m_LastErrorMessage = ex.Message;
+                CLog.PutLine( CLog._ERROR_C, m_LastErrorMessage );
             }
             return iRetc;
         }
@@ -772,8 +766,6 @@ namespace ThermoLeaf
                 int iItemCount2 = 34;               //  1ページの縦列
                 // 136 bins fill one complete page.
                 int iItemCount = iItemCount2 * iItemCount1; //  1ページ最大表示数
-
-                int iType = _form1.m_Env_Read.Mode;
 
                 int iRow = 0;
 
@@ -833,10 +825,6 @@ namespace ThermoLeaf
                 if (R != 0)
                 {
                   
-                    //  ページ数
-                    i = 0;
-                    
-
                     //  残っている行数
                     j = 0;
 
@@ -909,7 +897,7 @@ namespace ThermoLeaf
                             k = (iRow + iItemCount2 * 3);
                            
                             Row2003.範囲Row4 = _form1.m_cHistTempData.Element1[k].ToString("F1") + " ～ " + _form1.m_cHistTempData.Element2[k].ToString("F1");
-                            Row2003.出現回数Row4 = _form1.m_cHistTempData.Element3[(iRow + iItemCount2 * 3)].ToString();
+                            Row2003.出現回数Row4 = _form1.m_cHistTempData.Element3[k].ToString();
                              
                         }
                         else
@@ -929,18 +917,17 @@ namespace ThermoLeaf
 
                 }//endof  if (R != 0)
 
-                // Registered under "DataSet2003", the name the report's range table expects, even
-                // though the local variable name ends in 2002.
-                Microsoft.Reporting.WinForms.ReportDataSource reportDataSource2002 = new Microsoft.Reporting.WinForms.ReportDataSource();
-                reportDataSource2002.Name = "DataSet2003";
-                reportDataSource2002.Value = _ds.DataTable2003;
-                reportViewer1.LocalReport.DataSources.Add(reportDataSource2002);
+                // Registered under "DataSet2003", the name the report's range table expects.
+                Microsoft.Reporting.WinForms.ReportDataSource reportDataSource2003 = new Microsoft.Reporting.WinForms.ReportDataSource();
+                reportDataSource2003.Name = "DataSet2003";
+                reportDataSource2003.Value = _ds.DataTable2003;
+                reportViewer1.LocalReport.DataSources.Add(reportDataSource2003);
             }
              catch ( Exception ex )
             {
                 iRetc = -1;
-                m_LasrErrorMessage = ex.Message;
-                CLog.PutLine( CLog._ERROR_C, m_LasrErrorMessage );
+                m_LastErrorMessage = ex.Message;
+                CLog.PutLine( CLog._ERROR_C, m_LastErrorMessage );
             }
             return iRetc;
         }
@@ -962,8 +949,8 @@ namespace ThermoLeaf
             }
             catch ( Exception ex )
             {
-                m_LasrErrorMessage = ex.Message;
-                CLog.PutLine( CLog._ERROR_C, m_LasrErrorMessage );
+                m_LastErrorMessage = ex.Message;
+                CLog.PutLine( CLog._ERROR_C, m_LastErrorMessage );
             }
         }
     }

@@ -21,7 +21,7 @@ namespace ThermoLeaf
     {
         private Form1 m_Form1 = null;
 
-        public string m_LasrErrorMessage;
+        public string m_LastErrorMessage;
         public bool m_bRefreshReport = false;
 
         private string m_TitleNameStr;
@@ -69,11 +69,11 @@ namespace ThermoLeaf
         //  起動時
         private void Form_Report3_Load(object sender, EventArgs e)
         {
-            string strTemp = "湿度ヒストグラム・レポート起動に失敗しました。";
+            string ErrMsg = "湿度ヒストグラム・レポート起動に失敗しました。";
 
             try
             {
-                m_LasrErrorMessage = "";
+                m_LastErrorMessage = "";
 
                 //  フォームタイトル設定
                 this.Text = m_TitleNameStr;
@@ -87,7 +87,7 @@ namespace ThermoLeaf
                 //  初期化
                 if (Init() != 0)
                 {
-                    MessageBox.Show(strTemp, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(ErrMsg, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Close();
                     return;
                 }
@@ -97,10 +97,10 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
+                m_LastErrorMessage = ex.Message;
+                CLog.PutLine(CLog._ERROR_C, m_LastErrorMessage);
 
-                MessageBox.Show(strTemp, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(ErrMsg, "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Close();
             }
         }
@@ -122,8 +122,8 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
+                m_LastErrorMessage = ex.Message;
+                CLog.PutLine(CLog._ERROR_C, m_LastErrorMessage);
                 return -1;
             }
             return 0;
@@ -138,8 +138,8 @@ namespace ThermoLeaf
         //  例外を記録して -1
         private int Failed(Exception _ex)
         {
-            m_LasrErrorMessage = _ex.Message;
-            CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
+            m_LastErrorMessage = _ex.Message;
+            CLog.PutLine(CLog._ERROR_C, m_LastErrorMessage);
             return -1;
         }
 
@@ -332,8 +332,8 @@ namespace ThermoLeaf
             }
             catch (Exception ex)
             {
-                m_LasrErrorMessage = ex.Message;
-                CLog.PutLine(CLog._ERROR_C, m_LasrErrorMessage);
+                m_LastErrorMessage = ex.Message;
+                CLog.PutLine(CLog._ERROR_C, m_LastErrorMessage);
             }
         }
     }
