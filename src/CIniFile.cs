@@ -234,7 +234,7 @@ namespace ThermoLeaf
         private static int ReadString(string lpAppName, string lpKeyName, out string dstStr)
         {
             StringBuilder sb = new StringBuilder(1024);
-            uint len = GetPrivateProfileString(lpAppName, lpKeyName, "", sb, (uint)sb.Capacity, m_iniFileName);
+            GetPrivateProfileString(lpAppName, lpKeyName, "", sb, (uint)sb.Capacity, m_iniFileName);
             dstStr = sb.ToString();
             if (String.IsNullOrEmpty(dstStr) == true)
             {

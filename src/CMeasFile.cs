@@ -392,7 +392,7 @@ namespace ThermoLeaf
             // over. Opens in Shift_JIS like the writer.
             int iRet = 0;
             try{
-                m_ReadLineNuber = 0;
+                m_ReadLineNumber = 0;
                 m_SampleCounter = 0;
                 m_cHistTempData.EffectiveDataCount = 0;
                 m_cHistHumiData.EffectiveDataCount = 0;
@@ -465,10 +465,10 @@ namespace ThermoLeaf
                         break;
                     }
 
-                    // m_ReadLineNuber counts every line consumed, header included, so later error
+                    // m_ReadLineNumber counts every line consumed, header included, so later error
                     // messages can report a line number.
                     sBuf = m_sr.ReadLine();
-                    m_ReadLineNuber++;
+                    m_ReadLineNumber++;
                     //最終行だったら終了
                     if (sBuf == null){
                         iRet = 3;
@@ -514,7 +514,7 @@ namespace ThermoLeaf
                                 // defaults, while a non-empty cell that fails int, double or
                                 // DateTime parsing throws and returns -1.
                                 if (sBufs.Length != 16){
-                                    LastErrorMessage = (m_ReadLineNuber - 1).ToString() + "行 環境設定フォーマットエラー";
+                                    LastErrorMessage = (m_ReadLineNumber - 1).ToString() + "行 環境設定フォーマットエラー";
                                     return 6;
                                 }
                                 //セルに何も記載されなければ初期値填入
@@ -677,7 +677,7 @@ namespace ThermoLeaf
                         // End of file returns 1 mid-loop; slots from i onward keep the zeros set
                         // by MeasDataReadOpen.
                         var bufs = m_sr.ReadLine(); //値取り出し
-                        m_ReadLineNuber++;
+                        m_ReadLineNumber++;
                         if (bufs == null) return 1; //データ読込終了で中止
 
                         //時刻、温度、湿度とヒストグラム温度とヒストグラム湿度を文字分解してsplitに代入
@@ -689,14 +689,14 @@ namespace ThermoLeaf
                             // in LastErrorMessage.
                             if (split.Length != 10){
                                 //1047行 フォーマットエラー 年月日時刻同一セル
-                                LastErrorMessage = (m_ReadLineNuber - 1).ToString() + "行 フォーマットエラー 年月日時刻同一セル";
+                                LastErrorMessage = (m_ReadLineNumber - 1).ToString() + "行 フォーマットエラー 年月日時刻同一セル";
                                 return 3;
                             }
                         }
                         else if (m_SelSeparate == 1){
                             if (split.Length != 11){
                                 //1047行 フォーマットエラー 年月日時刻分離セル
-                                LastErrorMessage = (m_ReadLineNuber - 1).ToString() + "行 フォーマットエラー 年月日時刻分離セル";
+                                LastErrorMessage = (m_ReadLineNumber - 1).ToString() + "行 フォーマットエラー 年月日時刻分離セル";
                                 return 3;
                             }
                         }
@@ -810,7 +810,7 @@ namespace ThermoLeaf
                 iRet = -1;
                 // Parse failures from malformed cells land here, and the message puts the line
                 // number before the exception text.
-                LastErrorMessage = (m_ReadLineNuber - 1).ToString() + "行で例外発生, " + e.Message;
+                LastErrorMessage = (m_ReadLineNumber - 1).ToString() + "行で例外発生, " + e.Message;
                 CLog.PutLine(CLog._ERROR_C, LastErrorMessage);
             }
             return iRet;
@@ -884,7 +884,7 @@ namespace ThermoLeaf
         /// <summary>
         /// Lines consumed since MeasDataReadOpen, header included; used only in error messages.
         /// </summary>
-        private static int m_ReadLineNuber;
+        private static int m_ReadLineNumber;
         /// 記録データリードライト
         private static StreamWriter m_sw = null; //環境設定データ,記録データ
         /// <summary>
