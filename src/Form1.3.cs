@@ -134,7 +134,6 @@ namespace ThermoLeaf
                 iTotalnum = m_Env_Read.SampleCounter;
 
                 DateTime[] xDate = new DateTime[iTotalnum];
-                string[] xVal = new string[iTotalnum];
                 double[] y1Val = new double[iTotalnum];
                 double[] y2Val = new double[iTotalnum];
 
@@ -151,7 +150,6 @@ namespace ThermoLeaf
 
                     // グラフ描画用の配列に格納
                     xDate[iNum] = m_cMeasTempData[DataPos].Element1;
-                    xVal[iNum] = m_cMeasTempData[DataPos].Element1.ToString("yy/MM/dd HH:mm");
                     y1Val[iNum] = m_cMeasTempData[DataPos].Element2;
                     y2Val[iNum] = m_cMeasTempData[DataPos].Element3;
                     iNum++;
@@ -161,9 +159,9 @@ namespace ThermoLeaf
                 if (iNum == 0)
                 {
                     //グラフを表示しない
-                    FormControlEnable((Control)chart1000, false);
-                    FormControlEnable((Control)chart1001, false);
-                    FormControlEnable((Control)chart1002, false);
+                    FormControlEnable(chart1000, false);
+                    FormControlEnable(chart1001, false);
+                    FormControlEnable(chart1002, false);
                     return;
                 }
 
@@ -233,8 +231,7 @@ namespace ThermoLeaf
                 chart1000.ChartAreas[0].AxisX.MajorGrid.LineDashStyle = ChartDashStyle.Dash;        // 破線
                 chart1000.ChartAreas[0].AxisY.MajorGrid.LineDashStyle = ChartDashStyle.Dash;        // 破線
                 chart1000.ChartAreas[0].AxisX.IsMarginVisible = false;
-                chart1000.ChartAreas[0].AxisX.LabelStyle.Angle = 00;
-                chart1000.ChartAreas[0].AxisX.IsMarginVisible = false;
+                chart1000.ChartAreas[0].AxisX.LabelStyle.Angle = 0;
                 chart1000.ChartAreas[0].AxisY.MajorTickMark.Enabled = false;                        // Y軸目盛線不要
 
                 if (_kind == 4 || _kind == 1)
@@ -352,8 +349,7 @@ namespace ThermoLeaf
                 chart1001.ChartAreas[0].AxisY.MajorGrid.LineDashStyle = ChartDashStyle.Dash;            // 破線
                 chart1001.ChartAreas[0].AxisX.Interval = 5;                                             // X軸の表記などを指定
                 chart1001.ChartAreas[0].AxisX.IsMarginVisible = false;
-                chart1001.ChartAreas[0].AxisX.LabelStyle.Angle = 00;
-                chart1001.ChartAreas[0].AxisX.IsMarginVisible = false;
+                chart1001.ChartAreas[0].AxisX.LabelStyle.Angle = 0;
                 chart1001.ChartAreas[0].AxisY.MajorTickMark.Enabled = false;                            // Y軸目盛線不要
 
                 chart1001.Titles.Add("温度分布");
@@ -372,7 +368,7 @@ namespace ThermoLeaf
                         iMaxNum = (int)m_cHistTempData.Element3[i];
                     }
                 }
-                chart1001.ChartAreas[0].AxisY.Maximum = (double)iMaxNum;
+                chart1001.ChartAreas[0].AxisY.Maximum = iMaxNum;
             }
             catch (Exception ex)
             {
@@ -420,8 +416,7 @@ namespace ThermoLeaf
                 chart1002.ChartAreas[0].AxisY.MajorGrid.LineDashStyle = ChartDashStyle.Dash;            // 破線
                 chart1002.ChartAreas[0].AxisX.Interval = 1;                                             // X軸の表記などを指定
                 chart1002.ChartAreas[0].AxisX.IsMarginVisible = false;
-                chart1002.ChartAreas[0].AxisX.LabelStyle.Angle = 00;
-                chart1002.ChartAreas[0].AxisX.IsMarginVisible = false;
+                chart1002.ChartAreas[0].AxisX.LabelStyle.Angle = 0;
                 chart1002.ChartAreas[0].AxisY.MajorTickMark.Enabled = false;                            // Y軸目盛線不要
 
                 chart1002.Titles.Add("湿度分布");
@@ -439,7 +434,7 @@ namespace ThermoLeaf
                         iMaxNum = (int)m_cHistHumiData.Element3[i];
                     }
                 }
-                chart1002.ChartAreas[0].AxisY.Maximum = (double)iMaxNum;
+                chart1002.ChartAreas[0].AxisY.Maximum = iMaxNum;
             }
             catch (Exception ex)
             {
@@ -454,8 +449,8 @@ namespace ThermoLeaf
 
             double _iDataStart_db = chart1000.Series[_iSeriesNum].Points[0].XValue;
 
-            int iIndex = chart1000.Series[_iSeriesNum].Points.Count;
-            DateTime _iFineStart = TruncSec(chart1000.Series[_iSeriesNum].Points[iIndex-1].XValue) - new TimeSpan(CIniFile.m_Scorp, 0, 0, 0);
+            int iCount = chart1000.Series[_iSeriesNum].Points.Count;
+            DateTime _iFineStart = TruncSec(chart1000.Series[_iSeriesNum].Points[iCount-1].XValue) - new TimeSpan(CIniFile.m_Scorp, 0, 0, 0);
             double _iFineStart_db = _iFineStart.ToOADate();
 
             if(_iDataStart_db > _iFineStart_db)

@@ -31,14 +31,12 @@ namespace ThermoLeaf
 
 					if (m_GraphIsDown && e.Button == MouseButtons.Left && m_PosStart.X != m_PosEnd.X)
 					{
-						Double dResult1 = iChartArea.AxisX.PixelPositionToValue(m_PosEnd.X);
-						Double dResult2 = iChartArea.AxisY.PixelPositionToValue(m_PosEnd.Y);
 						m_GraphIsDown = false;
 
 						DateTime	dtResultM1 = DateTime.FromOADate(0);
-						Double		dblResultM1 = (double)0.0;
+						Double		dblResultM1 = 0.0;
 						DateTime	dtResultM2 = DateTime.FromOADate(0);
-						Double		dblResultM2 = (double)0.0;
+						Double		dblResultM2 = 0.0;
 
 						if (m_PosStart.X < m_PosEnd.X)
 						{
@@ -138,92 +136,92 @@ namespace ThermoLeaf
 					return;
 				}
 				
-				double dThresholdTemp1 = (double)0;
-				double dThresholdTemp2 = (double)0;
-				double dThresholdHumi1 = (double)0;
-				double dThresholdHumi2 = (double)0;
+				double dThresholdTempHigh = 0;
+				double dThresholdTempLow = 0;
+				double dThresholdHumiHigh = 0;
+				double dThresholdHumiLow = 0;
 				double dMaxTemp = double.MinValue;
-				double dMinTemp = (double)255;
-				double dMaxHumi = (double)0;
-				double dMinHumi = (double)255;
+				double dMinTemp = 255;
+				double dMaxHumi = 0;
+				double dMinHumi = 255;
 
-				long lMeasureCount = (long)0;
-				long lTemp1Counter = (long)0;
-				long lTemp2Counter = (long)0;
-				long lHumi1Counter = (long)0;
-				long lHumi2Counter = (long)0;
+				long lMeasureCount = 0;
+				long lTempHighCounter = 0;
+				long lTempLowCounter = 0;
+				long lHumiHighCounter = 0;
+				long lHumiLowCounter = 0;
 
-				double	dTempTotal = (double)0;
-				double	dHumiTotal = (double)0;
-				double	dTempTotalPow = (double)0;
-				double	dHumiTotalPow = (double)0;
+				double	dTempTotal = 0;
+				double	dHumiTotal = 0;
+				double	dTempTotalPow = 0;
+				double	dHumiTotalPow = 0;
 
-				double	dTempAvg = (double)0;
-				double	dHumiAvg = (double)0;
+				double	dTempAvg = 0;
+				double	dHumiAvg = 0;
 
 				// Tab
 				if (_Tab_Enable != -1)
 				{
-					Boolean	bTemp = _Tab_Enable == 0 ? false : true;
-					if (tabControl1.Enabled != bTemp) tabControl1.Enabled = bTemp;
+					Boolean	bState = _Tab_Enable != 0;
+					if (tabControl1.Enabled != bState) tabControl1.Enabled = bState;
 				}
 
 				// Graph
 				if (_Chart_Visible != -1)
 				{
-					Boolean	bTemp = _Chart_Visible == 0 ? false : true;
-					if (chart1000.Visible != bTemp) chart1000.Visible = bTemp;
-					if (chart1001.Visible != bTemp) chart1001.Visible = bTemp;
-					if (chart1002.Visible != bTemp) chart1002.Visible = bTemp;
+					Boolean	bState = _Chart_Visible != 0;
+					if (chart1000.Visible != bState) chart1000.Visible = bState;
+					if (chart1001.Visible != bState) chart1001.Visible = bState;
+					if (chart1002.Visible != bState) chart1002.Visible = bState;
 				}
 
 				// button1100
 				if (_B1100_Enable != -1)
 				{
-					Boolean	bTemp = _B1100_Enable == 0 ? false : true;
-					if (button1100.Enabled != bTemp) button1100.Enabled = bTemp;
+					Boolean	bState = _B1100_Enable != 0;
+					if (button1100.Enabled != bState) button1100.Enabled = bState;
 				}
 
 				// button1101
 				if (_B1101_Enable != -1)
 				{
-					Boolean	bTemp = _B1101_Enable == 0 ? false : true;
-					if (button1101.Enabled != bTemp) button1101.Enabled = bTemp;
+					Boolean	bState = _B1101_Enable != 0;
+					if (button1101.Enabled != bState) button1101.Enabled = bState;
 				}
 
 				// button1210
 				if (_B1210_Enable != -1)
 				{
-					Boolean	bTemp = _B1210_Enable == 0 ? false : true;
-					if (button1210.Enabled != bTemp) button1210.Enabled = bTemp;
+					Boolean	bState = _B1210_Enable != 0;
+					if (button1210.Enabled != bState) button1210.Enabled = bState;
 				}
 
 				// button1211
 				if (_B1211_Enable != -1)
 				{
-					Boolean	bTemp = _B1211_Enable == 0 ? false : true;
-					if (button1211.Enabled != bTemp) button1211.Enabled = bTemp;
+					Boolean	bState = _B1211_Enable != 0;
+					if (button1211.Enabled != bState) button1211.Enabled = bState;
 				}
 
 				// button1300
 				if (_B1300_Enable != -1)
 				{
-					Boolean	bTemp = _B1300_Enable == 0 ? false : true;
-					if (button1300.Enabled != bTemp) button1300.Enabled = bTemp;
+					Boolean	bState = _B1300_Enable != 0;
+					if (button1300.Enabled != bState) button1300.Enabled = bState;
 				}
 
 				// button1301
 				if (_B1301_Enable != -1)
 				{
-					Boolean	bTemp = _B1301_Enable == 0 ? false : true;
-					if (button1301.Enabled != bTemp) button1301.Enabled = bTemp;
+					Boolean	bState = _B1301_Enable != 0;
+					if (button1301.Enabled != bState) button1301.Enabled = bState;
 				}
 
 				// button1302
 				if (_B1302_Enable != -1)
 				{
-					Boolean	bTemp = _B1302_Enable == 0 ? false : true;
-					if (button1302.Enabled != bTemp) button1302.Enabled = bTemp;
+					Boolean	bState = _B1302_Enable != 0;
+					if (button1302.Enabled != bState) button1302.Enabled = bState;
 				}
 
 				// TextBox
@@ -285,27 +283,25 @@ namespace ThermoLeaf
 					SetTextBox(textBox1350, lMeasureCount.ToString());
 					SetTextBox(textBox1358, "");
 				}
-				dThresholdTemp1 = m_Env_Read.ThresholdTempHigh;
-				dThresholdTemp2 = m_Env_Read.ThresholdTempLow;
-				string strTemp1 = dThresholdTemp2.ToString() + "℃ / " + dThresholdTemp1.ToString() + "℃";
-				SetTextBox(textBox1351, strTemp1);
+				dThresholdTempHigh = m_Env_Read.ThresholdTempHigh;
+				dThresholdTempLow = m_Env_Read.ThresholdTempLow;
+				SetTextBox(textBox1351, dThresholdTempLow.ToString() + "℃ / " + dThresholdTempHigh.ToString() + "℃");
 
 				if (m_Env_Read.Mode == 0)
 				{
-					dThresholdHumi1 = m_Env_Read.ThresholdHumiHigh;
-					dThresholdHumi2 = m_Env_Read.ThresholdHumiLow;
-					string strTemp2 = dThresholdHumi2.ToString() + "% / " + dThresholdHumi1.ToString() + "%";
-					SetTextBox(textBox1359, strTemp2);
+					dThresholdHumiHigh = m_Env_Read.ThresholdHumiHigh;
+					dThresholdHumiLow = m_Env_Read.ThresholdHumiLow;
+					SetTextBox(textBox1359, dThresholdHumiLow.ToString() + "% / " + dThresholdHumiHigh.ToString() + "%");
 				}
 				for (Int64 i = 0; i < lMeasureCount; i++)
 				{
-					if (m_cMeasTempData[i].Element2 > dThresholdTemp1)
+					if (m_cMeasTempData[i].Element2 > dThresholdTempHigh)
 					{
-						lTemp1Counter++;
+						lTempHighCounter++;
 					}
-					if (m_cMeasTempData[i].Element2 < dThresholdTemp2)
+					if (m_cMeasTempData[i].Element2 < dThresholdTempLow)
 					{
-						lTemp2Counter++;
+						lTempLowCounter++;
 					}
 					if (m_cMeasTempData[i].Element2 > dMaxTemp)
 					{
@@ -317,13 +313,13 @@ namespace ThermoLeaf
 					}
 
 
-					if (m_cMeasTempData[i].Element3 > dThresholdHumi1)
+					if (m_cMeasTempData[i].Element3 > dThresholdHumiHigh)
 					{
-						lHumi1Counter++;
+						lHumiHighCounter++;
 					}
-					if (m_cMeasTempData[i].Element3 < dThresholdHumi2)
+					if (m_cMeasTempData[i].Element3 < dThresholdHumiLow)
 					{
-						lHumi2Counter++;
+						lHumiLowCounter++;
 					}
 					if (m_cMeasTempData[i].Element3 > dMaxHumi)
 					{
@@ -346,22 +342,22 @@ namespace ThermoLeaf
 					dTempAvg = dTempTotal / lMeasureCount;
 					dHumiAvg = dHumiTotal / lMeasureCount;
 
-					SetTextBox(textBox1352, lTemp1Counter.ToString() + "件");
-					SetTextBox(textBox1353, lTemp2Counter.ToString() + "件");
+					SetTextBox(textBox1352, lTempHighCounter.ToString() + "件");
+					SetTextBox(textBox1353, lTempLowCounter.ToString() + "件");
 					SetTextBox(textBox1354, dMaxTemp.ToString("0.0") + "℃");
 					SetTextBox(textBox1355, dMinTemp.ToString("0.0") + "℃");
 					SetTextBox(textBox1356, dTempAvg.ToString("0.0") + "℃");
-					double dTempDiff = Math.Sqrt((dTempTotalPow / lMeasureCount) - (dTempAvg * dTempAvg));
-					SetTextBox(textBox1357, dTempDiff.ToString("0.00"));
+					double dStdDev = Math.Sqrt((dTempTotalPow / lMeasureCount) - (dTempAvg * dTempAvg));
+					SetTextBox(textBox1357, dStdDev.ToString("0.00"));
 					if (m_Env_Read.Mode == 0)
 					{
-						SetTextBox(textBox1360, lHumi1Counter.ToString() + "件");
-						SetTextBox(textBox1361, lHumi2Counter.ToString() + "件");
+						SetTextBox(textBox1360, lHumiHighCounter.ToString() + "件");
+						SetTextBox(textBox1361, lHumiLowCounter.ToString() + "件");
 						SetTextBox(textBox1362, dMaxHumi.ToString() + "%");
 						SetTextBox(textBox1363, dMinHumi.ToString() + "%");
 						SetTextBox(textBox1364, dHumiAvg.ToString("0.0") + "%");
-						dTempDiff = Math.Sqrt((dHumiTotalPow / lMeasureCount) - (dHumiAvg * dHumiAvg));
-						SetTextBox(textBox1365, dTempDiff.ToString("0.00"));
+						dStdDev = Math.Sqrt((dHumiTotalPow / lMeasureCount) - (dHumiAvg * dHumiAvg));
+						SetTextBox(textBox1365, dStdDev.ToString("0.00"));
 					}
 
 					DispGraf();
@@ -474,8 +470,7 @@ namespace ThermoLeaf
 		// FolderCreat	
 		public string	CreateFolder()
 		{
-			string strTemp1 = "";
-			string strTemp2 = "";
+			string strSubFolder = "";
 
 			m_AutoFolderName = null;
 			try
@@ -495,17 +490,17 @@ namespace ThermoLeaf
 						case 0:
 							break;
 						case 1:
-							strTemp1 = m_Env_Read.Serial + "_" + m_Env_Read.StartTime.ToString("yyyyMM");
+							strSubFolder = m_Env_Read.Serial + "_" + m_Env_Read.StartTime.ToString("yyyyMM");
 							break;
 						case 2:
-							strTemp1 = m_Env_Read.StartTime.ToString("yyyyMM") + "_" + m_Env_Read.StartTime.ToString("dd");
+							strSubFolder = m_Env_Read.StartTime.ToString("yyyyMM") + "_" + m_Env_Read.StartTime.ToString("dd");
 							break;
 						case 3:
-							strTemp1 = m_Env_Read.Serial;
+							strSubFolder = m_Env_Read.Serial;
 							break;
 					}
 
-					m_AutoFolderName = CIniFile.m_SaveFolder + @"\" + strTemp1;
+					m_AutoFolderName = CIniFile.m_SaveFolder + @"\" + strSubFolder;
 					if (!System.IO.Directory.Exists(m_AutoFolderName))
 					{
 						try
@@ -514,8 +509,7 @@ namespace ThermoLeaf
 						}
 						catch (Exception ex)
 						{
-							strTemp2 = m_AutoFolderName + "\n\rフォルダ作成失敗\n\r" + ex.Message;
-							CLog.PutLine(CLog._ERROR_C, strTemp2, "CreateFolder");
+							CLog.PutLine(CLog._ERROR_C, m_AutoFolderName + "\n\rフォルダ作成失敗\n\r" + ex.Message, "CreateFolder");
 						}
 					}
 				}
@@ -686,19 +680,18 @@ namespace ThermoLeaf
 			{
 				if (numericUpDown2062.Text != "")
 				{
-					string strTemp1 = numericUpDown2062.Value.ToString();
-					int iTemp1 = int.Parse(strTemp1);
+					int iSampling = int.Parse(numericUpDown2062.Value.ToString());
 
-					long	lTemp1 = 0, lTemp2 = 0;
+					long	lMinutes = 0, lCount = 0;
 
 					// 本来は、TimeSpanを利用するが、サンプリング間隔１分未満であれば、
 					// TimeSpanをそのまま利用することで、初期表示以外、常に、'0'ということになってしまう。
 					TimeSpan dt = new TimeSpan(0,0,0,0);
 					GetTimeDiff(dtEnd,dtStart,ref dt);
-					lTemp1 = (long)dt.TotalMinutes;
+					lMinutes = (long)dt.TotalMinutes;
 
-					lTemp2 = lTemp1 / iTemp1 + 1;
-					if (lTemp2 >= 0) textBox2071.Text = lTemp2.ToString();
+					lCount = lMinutes / iSampling + 1;
+					if (lCount >= 0) textBox2071.Text = lCount.ToString();
 					else textBox2071.Text = "0";
 				}
 				else
@@ -726,8 +719,7 @@ namespace ThermoLeaf
 			{
 				if (numericUpDown2062.Text == "") return;
 
-				string strTemp1 = numericUpDown2062.Value.ToString();
-				int iTemp1 = int.Parse(strTemp1);
+				int iSampling = int.Parse(numericUpDown2062.Value.ToString());
 				AutoCalMeasureCount();
 			}
 			catch (Exception ex)
@@ -790,16 +782,16 @@ namespace ThermoLeaf
 			try
 			{
 				double dTemp;
-				double dTemp1;
+				double dFraction;
 				int iTemp;
 
 				string strTemp = numericUpDown2075.Value.ToString();
 
 				if (double.TryParse(strTemp, out dTemp))
 				{
-					dTemp1 = dTemp % 1;
+					dFraction = dTemp % 1;
 
-					if (dTemp1 != 0 && dTemp1 != 0.5 && dTemp1 != -0.5)
+					if (dFraction != 0 && dFraction != 0.5 && dFraction != -0.5)
 					{
 						iTemp = (int)dTemp;
 						numericUpDown2075.Value = iTemp;
@@ -821,16 +813,16 @@ namespace ThermoLeaf
 			try
 			{
 				double dTemp;
-				double dTemp1;
+				double dFraction;
 				int iTemp;
 
 				string strTemp = numericUpDown2078.Value.ToString();
 
 				if (double.TryParse(strTemp, out dTemp))
 				{
-					dTemp1 = dTemp % 1;
+					dFraction = dTemp % 1;
 
-					if (dTemp1 != 0 && dTemp1 != 0.5 && dTemp1 != -0.5)
+					if (dFraction != 0 && dFraction != 0.5 && dFraction != -0.5)
 					{
 						iTemp = (int)dTemp;
 						numericUpDown2078.Value = iTemp;
