@@ -408,17 +408,17 @@ namespace ThermoLeaf
                         int sampleCount = m_ThermoLeaf.GetSampleCounter();
                         for (int i = 0; i < sampleCount; i++)
                         {
-                            m_Form1.m_cMeasTempData[i].Element1 = samplingData[i, 0];
-                            m_Form1.m_cMeasTempData[i].Element2 = samplingData[i, 1];
+                            m_Form1.m_cMeasTempData[i].Time = samplingData[i, 0];
+                            m_Form1.m_cMeasTempData[i].Temp = samplingData[i, 1];
 
                             //湿度モード時のみ
                             if (m_Form1.m_Env_Read.Mode == 0)
                             {
-                                m_Form1.m_cMeasTempData[i].Element3 = samplingData[i, 2];
+                                m_Form1.m_cMeasTempData[i].Humi = samplingData[i, 2];
                             }
                             else
                             {
-                                m_Form1.m_cMeasTempData[i].Element3 = 0;
+                                m_Form1.m_cMeasTempData[i].Humi = 0;
                             }
                         }
 
@@ -441,9 +441,9 @@ namespace ThermoLeaf
                                 m_Form1.m_cHistTempData.EffectiveDataCount = EffectiveDataCount;
                                 for (int i = 0; i < EffectiveDataCount; i++)
                                 {
-                                    m_Form1.m_cHistTempData.Element1[i] = histTemp[i, 0];
-                                    m_Form1.m_cHistTempData.Element2[i] = histTemp[i, 1];
-                                    m_Form1.m_cHistTempData.Element3[i] = histTemp[i, 2];
+                                    m_Form1.m_cHistTempData.Lower[i] = histTemp[i, 0];
+                                    m_Form1.m_cHistTempData.Upper[i] = histTemp[i, 1];
+                                    m_Form1.m_cHistTempData.Count[i] = histTemp[i, 2];
                                 }
                             }
                         }
@@ -467,7 +467,7 @@ namespace ThermoLeaf
                                     {
                                         double lower = histHumi[i, 0];
                                         double upper = histHumi[i, 1];
-                                        double measValue = m_Form1.m_cMeasTempData[j].Element3;
+                                        double measValue = m_Form1.m_cMeasTempData[j].Humi;
                                         if (lower <= measValue && upper > measValue)
                                             histHumi[i, 2]++;
                                     }
@@ -477,15 +477,15 @@ namespace ThermoLeaf
                                 m_Form1.m_cHistHumiData.EffectiveDataCount = EffectiveDataCount;
                                 for (int i = 0; i < EffectiveDataCount; i++)
                                 {
-                                    m_Form1.m_cHistHumiData.Element1[i] = histHumi[i, 0];
-                                    m_Form1.m_cHistHumiData.Element2[i] = histHumi[i, 1];
+                                    m_Form1.m_cHistHumiData.Lower[i] = histHumi[i, 0];
+                                    m_Form1.m_cHistHumiData.Upper[i] = histHumi[i, 1];
                                     if (m_Form1.m_Env_Read.Mode == 0)
                                     {
-                                        m_Form1.m_cHistHumiData.Element3[i] = histHumi[i, 2];
+                                        m_Form1.m_cHistHumiData.Count[i] = histHumi[i, 2];
                                     }
                                     else
                                     {
-                                        m_Form1.m_cHistHumiData.Element3[i] = 0;
+                                        m_Form1.m_cHistHumiData.Count[i] = 0;
                                     }
                                 }
                             }
@@ -496,9 +496,9 @@ namespace ThermoLeaf
                             m_Form1.m_cHistHumiData.EffectiveDataCount = 0;
                             for (int i = 0; i < QUARERALoggerV2.m_MES_DATA_MAX_C; i++)
                             {
-                                m_Form1.m_cHistHumiData.Element1[i] = 0;
-                                m_Form1.m_cHistHumiData.Element2[i] = 0;
-                                m_Form1.m_cHistHumiData.Element3[i] = 0;
+                                m_Form1.m_cHistHumiData.Lower[i] = 0;
+                                m_Form1.m_cHistHumiData.Upper[i] = 0;
+                                m_Form1.m_cHistHumiData.Count[i] = 0;
                             }
                         }
 

@@ -217,26 +217,26 @@ namespace ThermoLeaf
                         // heading.
                         if (CIniFile.m_MeasurementFormat == 0){
                             if (_cEnv.SamplingSec){
-                                WriteStr = _cMeasTempData[i].Element1.ToString("yyyy/MM/dd HH:mm:ss") + ",";
+                                WriteStr = _cMeasTempData[i].Time.ToString("yyyy/MM/dd HH:mm:ss") + ",";
                             }
                             else{
-                                WriteStr = _cMeasTempData[i].Element1.ToString("yyyy/MM/dd HH:mm") + ",";
+                                WriteStr = _cMeasTempData[i].Time.ToString("yyyy/MM/dd HH:mm") + ",";
                             }
                         }
                         else{//年月日と時刻が分離する書き方
                             if (_cEnv.SamplingSec){
-                                WriteStr = _cMeasTempData[i].Element1.ToString("yyyy/MM/dd,HH:mm:ss") + ",";
+                                WriteStr = _cMeasTempData[i].Time.ToString("yyyy/MM/dd,HH:mm:ss") + ",";
                             }
                             else{
-                                WriteStr = _cMeasTempData[i].Element1.ToString("yyyy/MM/dd,HH:mm") + ",";
+                                WriteStr = _cMeasTempData[i].Time.ToString("yyyy/MM/dd,HH:mm") + ",";
                             }
                         }
-                        WriteStr += _cMeasTempData[i].Element2 + ",";
+                        WriteStr += _cMeasTempData[i].Temp + ",";
                         // Humidity is written only when Mode is 0; otherwise its cell is left
                         // blank. Either way the empty spacer cell under the heading's blank column
                         // follows.
                         if (_cEnv.Mode == 0){
-                            WriteStr += _cMeasTempData[i].Element3 + ",,";
+                            WriteStr += _cMeasTempData[i].Humi + ",,";
                         }else{
                             WriteStr += ",,";
                         }
@@ -247,9 +247,9 @@ namespace ThermoLeaf
                             // index. For example, with 10 entries, rows 10 and later get three
                             // empty cells, keeping the cell count unchanged.
                             if (_cHistTempData.EffectiveDataCount > i){
-                                WriteStr += _cHistTempData.Element1[i] + ",";
-                                WriteStr += _cHistTempData.Element2[i] + ",";
-                                WriteStr += _cHistTempData.Element3[i] + ",";
+                                WriteStr += _cHistTempData.Lower[i] + ",";
+                                WriteStr += _cHistTempData.Upper[i] + ",";
+                                WriteStr += _cHistTempData.Count[i] + ",";
                             }else{
                                 WriteStr += ",,,";
                             }
@@ -260,9 +260,9 @@ namespace ThermoLeaf
 
                         if ((iEnvDataNo & 4) == 4){
                             if (_cHistHumiData.EffectiveDataCount > i){
-                                WriteStr += _cHistHumiData.Element1[i] + ",";
-                                WriteStr += _cHistHumiData.Element2[i] + ",";
-                                WriteStr += _cHistHumiData.Element3[i];
+                                WriteStr += _cHistHumiData.Lower[i] + ",";
+                                WriteStr += _cHistHumiData.Upper[i] + ",";
+                                WriteStr += _cHistHumiData.Count[i];
                             }
                             else{
                                 WriteStr += ",,";
@@ -316,9 +316,9 @@ namespace ThermoLeaf
                             WriteStr += ",,";
                             if ((iEnvDataNo & 2) == 2){
                                 if (_cHistTempData.EffectiveDataCount > i){
-                                    WriteStr += _cHistTempData.Element1[i] + ",";
-                                    WriteStr += _cHistTempData.Element2[i] + ",";
-                                    WriteStr += _cHistTempData.Element3[i] + ",";
+                                    WriteStr += _cHistTempData.Lower[i] + ",";
+                                    WriteStr += _cHistTempData.Upper[i] + ",";
+                                    WriteStr += _cHistTempData.Count[i] + ",";
                                 }else{
                                     WriteStr += ",,,";
                                 }
@@ -329,9 +329,9 @@ namespace ThermoLeaf
 
                             if ((iEnvDataNo & 4) == 4){
                                 if (_cHistHumiData.EffectiveDataCount > i){
-                                    WriteStr += _cHistHumiData.Element1[i] + ",";
-                                    WriteStr += _cHistHumiData.Element2[i] + ",";
-                                    WriteStr += _cHistHumiData.Element3[i];
+                                    WriteStr += _cHistHumiData.Lower[i] + ",";
+                                    WriteStr += _cHistHumiData.Upper[i] + ",";
+                                    WriteStr += _cHistHumiData.Count[i];
                                 }
                                 else{
                                     WriteStr += ",,";
@@ -711,7 +711,7 @@ namespace ThermoLeaf
                         // so a row with a blank temperature is also given MinValue and not
                         // counted.
                         if (String.IsNullOrEmpty(split[0]) || String.IsNullOrEmpty(split[1])){ //時刻セルに何も記載されなければ初期値
-                            m_cMeasTempData[i].Element1 = DateTime.MinValue;
+                            m_cMeasTempData[i].Time = DateTime.MinValue;
                             if (m_SelSeparate == 1) j = 2;
                             else j = 1;
                         }
@@ -721,11 +721,11 @@ namespace ThermoLeaf
                             // parsing.
                             m_SampleCounter++;
                             if (m_SelSeparate == 1){
-                                m_cMeasTempData[i].Element1 = DateTime.Parse(split[0] + "," + split[1]);
+                                m_cMeasTempData[i].Time = DateTime.Parse(split[0] + "," + split[1]);
                                 j = 2;
                             }
                             else{
-                                m_cMeasTempData[i].Element1 = DateTime.Parse(split[0]);
+                                m_cMeasTempData[i].Time = DateTime.Parse(split[0]);
                                 j = 1;
                             }
                         }
@@ -733,68 +733,68 @@ namespace ThermoLeaf
                         // j now points at the temperature cell (1 joined, 2 split), and the
                         // remaining cells are read in a fixed order from there.
                         if (string.IsNullOrEmpty(split[j])){ //温度セルに何も記載されなければ初期値
-                            m_cMeasTempData[i].Element2 = 0.0;
+                            m_cMeasTempData[i].Temp = 0.0;
                         }
                         else{
-                            m_cMeasTempData[i].Element2 = double.Parse(split[j]);
+                            m_cMeasTempData[i].Temp = double.Parse(split[j]);
                         }
                         j++;
                         if (String.IsNullOrEmpty(split[j])){ //湿度セルに何も記載されなければ初期値
-                            m_cMeasTempData[i].Element3 = 0.0;
+                            m_cMeasTempData[i].Humi = 0.0;
                         }
                         else{
                             // Humidity is parsed as int although it is stored as a double, so a
                             // decimal humidity such as 55.5 throws and returns -1.
-                            m_cMeasTempData[i].Element3 = int.Parse(split[j]);
+                            m_cMeasTempData[i].Humi = int.Parse(split[j]);
                         }
                         j++;
                         // Two increments skip the empty spacer cell between humidity and the
                         // histogram columns.
                         j++;
                         if (String.IsNullOrEmpty(split[j])){ //ヒストグラム温度セルに何も記載されなければ初期値
-                            m_cHistTempData.Element1[i] = 0.0;
+                            m_cHistTempData.Lower[i] = 0.0;
                         }
                         else{
                             // The count grows only for rows whose first temperature histogram cell
                             // is filled; the other two cells are stored either way.
                             m_cHistTempData.EffectiveDataCount++;
-                            m_cHistTempData.Element1[i] = double.Parse(split[j]);
+                            m_cHistTempData.Lower[i] = double.Parse(split[j]);
                         }
                         j++;
                         if (String.IsNullOrEmpty(split[j])){ //ヒストグラム温度セルに何も記載されなければ初期値
-                            m_cHistTempData.Element2[i] = 0.0;
+                            m_cHistTempData.Upper[i] = 0.0;
                         }
                         else{
-                            m_cHistTempData.Element2[i] = double.Parse(split[j]);
+                            m_cHistTempData.Upper[i] = double.Parse(split[j]);
                         }
                         j++;
                         if (String.IsNullOrEmpty(split[j])){
-                            m_cHistTempData.Element3[i] = 0; //ヒストグラム温度セルに何も記載されなければ初期値
+                            m_cHistTempData.Count[i] = 0; //ヒストグラム温度セルに何も記載されなければ初期値
                         }
                         else{
-                            m_cHistTempData.Element3[i] = int.Parse(split[j]);
+                            m_cHistTempData.Count[i] = int.Parse(split[j]);
                         }
                         j++;
                         if (String.IsNullOrEmpty(split[j])){
-                            m_cHistHumiData.Element1[i] = 0.0; //ヒストグラム湿度セルに何も記載されなければ初期値
+                            m_cHistHumiData.Lower[i] = 0.0; //ヒストグラム湿度セルに何も記載されなければ初期値
                         }
                         else{
                             m_cHistHumiData.EffectiveDataCount++;
-                            m_cHistHumiData.Element1[i] = double.Parse(split[j]);
+                            m_cHistHumiData.Lower[i] = double.Parse(split[j]);
                         }
                         j++;
                         if (String.IsNullOrEmpty(split[j])){
-                            m_cHistHumiData.Element2[i] = 0.0;  //ヒストグラム湿度セルに何も記載されなければ初期値
+                            m_cHistHumiData.Upper[i] = 0.0;  //ヒストグラム湿度セルに何も記載されなければ初期値
                         }
                         else{
-                            m_cHistHumiData.Element2[i] = double.Parse(split[j]);
+                            m_cHistHumiData.Upper[i] = double.Parse(split[j]);
                         }
                         j++;
                         if (String.IsNullOrEmpty(split[j])){
-                            m_cHistHumiData.Element3[i] = 0; //ヒストグラム湿度セルに何も記載されなければ初期値
+                            m_cHistHumiData.Count[i] = 0; //ヒストグラム湿度セルに何も記載されなければ初期値
                         }
                         else{
-                            m_cHistHumiData.Element3[i] = int.Parse(split[j]);
+                            m_cHistHumiData.Count[i] = int.Parse(split[j]);
                         }
                         // SampleCounter is published after every row, so _cEnv holds the running
                         // count even when reading stops early at end of file or on an error.
@@ -844,15 +844,15 @@ namespace ThermoLeaf
             // UserID and Serial are left alone here; MeasEnvRead clears them.
             int i;
             for (i = 0; i < QUARERALoggerV2.m_MES_DATA_MAX_C; i++){
-                m_cMeasTempData[i].Element1 = DateTime.MinValue;
-                m_cMeasTempData[i].Element2 = 0.0;
-                m_cMeasTempData[i].Element3 = 0.0;
-                m_cHistTempData.Element1[i] = 0.0;
-                m_cHistTempData.Element2[i] = 0.0;
-                m_cHistTempData.Element3[i] = 0;
-                m_cHistHumiData.Element1[i] = 0.0;
-                m_cHistHumiData.Element2[i] = 0.0;
-                m_cHistHumiData.Element3[i] = 0;
+                m_cMeasTempData[i].Time = DateTime.MinValue;
+                m_cMeasTempData[i].Temp = 0.0;
+                m_cMeasTempData[i].Humi = 0.0;
+                m_cHistTempData.Lower[i] = 0.0;
+                m_cHistTempData.Upper[i] = 0.0;
+                m_cHistTempData.Count[i] = 0;
+                m_cHistHumiData.Lower[i] = 0.0;
+                m_cHistHumiData.Upper[i] = 0.0;
+                m_cHistHumiData.Count[i] = 0;
             }
             m_cHistTempData.EffectiveDataCount = 0;
             m_cHistHumiData.EffectiveDataCount = 0;

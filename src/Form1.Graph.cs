@@ -141,17 +141,17 @@ namespace ThermoLeaf
                 {
 
                     if (
-                            (m_cMeasTempData[DataPos].Element1 == DateTime.MinValue || m_cMeasTempData[DataPos].Element2 == 0)
-                        &&  (m_cMeasTempData[DataPos].Element3 == 0)
+                            (m_cMeasTempData[DataPos].Time == DateTime.MinValue || m_cMeasTempData[DataPos].Temp == 0)
+                        &&  (m_cMeasTempData[DataPos].Humi == 0)
                         )
                     {
                         continue;
                     }
 
                     // グラフ描画用の配列に格納
-                    xDate[iNum] = m_cMeasTempData[DataPos].Element1;
-                    y1Val[iNum] = m_cMeasTempData[DataPos].Element2;
-                    y2Val[iNum] = m_cMeasTempData[DataPos].Element3;
+                    xDate[iNum] = m_cMeasTempData[DataPos].Time;
+                    y1Val[iNum] = m_cMeasTempData[DataPos].Temp;
+                    y2Val[iNum] = m_cMeasTempData[DataPos].Humi;
                     iNum++;
                 }
 
@@ -331,7 +331,7 @@ namespace ThermoLeaf
                 string[] sXLabels = new string[300];
                 for (i = 0; i < iNum; i++)
                 {
-                    sXLabels[i] = m_cHistTempData.Element1[i].ToString();
+                    sXLabels[i] = m_cHistTempData.Lower[i].ToString();
                 }
 
                 iEffective = iNum;
@@ -359,13 +359,13 @@ namespace ThermoLeaf
                 for (i = 0; i < iEffective; i++)
                 {
                     DataPoint Val1 = new DataPoint();
-                    Val1.SetValueXY(sXLabels[i], (int)m_cHistTempData.Element3[i]);
+                    Val1.SetValueXY(sXLabels[i], (int)m_cHistTempData.Count[i]);
                     chart1001.Series[strSeriesName].Points.Add(Val1);
 
                     // 最大値を保存
-                    if (iMaxNum < (int)m_cHistTempData.Element3[i])
+                    if (iMaxNum < (int)m_cHistTempData.Count[i])
                     {
-                        iMaxNum = (int)m_cHistTempData.Element3[i];
+                        iMaxNum = (int)m_cHistTempData.Count[i];
                     }
                 }
                 chart1001.ChartAreas[0].AxisY.Maximum = iMaxNum;
@@ -397,7 +397,7 @@ namespace ThermoLeaf
                 string[] sXLabels = new string[300];
                 for (i = 0; i < iNum; i++)
                 {
-                    sXLabels[i] = m_cHistHumiData.Element1[i].ToString();
+                    sXLabels[i] = m_cHistHumiData.Lower[i].ToString();
                 }
                 sXLabels[i] = "100";
 
@@ -426,12 +426,12 @@ namespace ThermoLeaf
                 for (i = 0; i < iEffective; i++)
                 {
                     DataPoint Val1 = new DataPoint();
-                    Val1.SetValueXY(sXLabels[i], (int)m_cHistHumiData.Element3[i]);
+                    Val1.SetValueXY(sXLabels[i], (int)m_cHistHumiData.Count[i]);
                     chart1002.Series[strSeriesName].Points.Add(Val1);
                     // 最大値を保存
-                    if (iMaxNum < (int)m_cHistHumiData.Element3[i])
+                    if (iMaxNum < (int)m_cHistHumiData.Count[i])
                     {
-                        iMaxNum = (int)m_cHistHumiData.Element3[i];
+                        iMaxNum = (int)m_cHistHumiData.Count[i];
                     }
                 }
                 chart1002.ChartAreas[0].AxisY.Maximum = iMaxNum;

@@ -295,46 +295,46 @@ namespace ThermoLeaf
 				}
 				for (Int64 i = 0; i < lMeasureCount; i++)
 				{
-					if (m_cMeasTempData[i].Element2 > dThresholdTempHigh)
+					if (m_cMeasTempData[i].Temp > dThresholdTempHigh)
 					{
 						lTempHighCounter++;
 					}
-					if (m_cMeasTempData[i].Element2 < dThresholdTempLow)
+					if (m_cMeasTempData[i].Temp < dThresholdTempLow)
 					{
 						lTempLowCounter++;
 					}
-					if (m_cMeasTempData[i].Element2 > dMaxTemp)
+					if (m_cMeasTempData[i].Temp > dMaxTemp)
 					{
-						dMaxTemp = m_cMeasTempData[i].Element2;
+						dMaxTemp = m_cMeasTempData[i].Temp;
 					}
-					if (m_cMeasTempData[i].Element2 < dMinTemp)
+					if (m_cMeasTempData[i].Temp < dMinTemp)
 					{
-						dMinTemp = m_cMeasTempData[i].Element2;
+						dMinTemp = m_cMeasTempData[i].Temp;
 					}
 
 
-					if (m_cMeasTempData[i].Element3 > dThresholdHumiHigh)
+					if (m_cMeasTempData[i].Humi > dThresholdHumiHigh)
 					{
 						lHumiHighCounter++;
 					}
-					if (m_cMeasTempData[i].Element3 < dThresholdHumiLow)
+					if (m_cMeasTempData[i].Humi < dThresholdHumiLow)
 					{
 						lHumiLowCounter++;
 					}
-					if (m_cMeasTempData[i].Element3 > dMaxHumi)
+					if (m_cMeasTempData[i].Humi > dMaxHumi)
 					{
-						dMaxHumi = m_cMeasTempData[i].Element3;
+						dMaxHumi = m_cMeasTempData[i].Humi;
 					}
-					if (m_cMeasTempData[i].Element3 < dMinHumi)
+					if (m_cMeasTempData[i].Humi < dMinHumi)
 					{
-						dMinHumi = m_cMeasTempData[i].Element3;
+						dMinHumi = m_cMeasTempData[i].Humi;
 					}
 
-					dTempTotal = dTempTotal + m_cMeasTempData[i].Element2;
-					dTempTotalPow = dTempTotalPow + (m_cMeasTempData[i].Element2 * m_cMeasTempData[i].Element2);
+					dTempTotal = dTempTotal + m_cMeasTempData[i].Temp;
+					dTempTotalPow = dTempTotalPow + (m_cMeasTempData[i].Temp * m_cMeasTempData[i].Temp);
 
-					dHumiTotal = dHumiTotal + m_cMeasTempData[i].Element3;
-					dHumiTotalPow = dHumiTotalPow + (m_cMeasTempData[i].Element3 * m_cMeasTempData[i].Element3);
+					dHumiTotal = dHumiTotal + m_cMeasTempData[i].Humi;
+					dHumiTotalPow = dHumiTotalPow + (m_cMeasTempData[i].Humi * m_cMeasTempData[i].Humi);
 
 				}
 				if (lMeasureCount > 0)

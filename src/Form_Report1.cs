@@ -824,7 +824,7 @@ namespace ThermoLeaf
                 
                 // カラム設定
                 dt.Columns.Add("DateTime");
-                // Columns added by name alone are of type string, so Element1 to Element3 are
+                // Columns added by name alone are of type string, so Time, Temp and Humi are
                 // stored as text, and the chart code parses them back.
                 dt.Columns.Add("Temp");
                 dt.Columns.Add("Humi");
@@ -836,9 +836,9 @@ namespace ThermoLeaf
                     // dr is the caller's ref variable; after the loop it refers to the last row
                     // added.
                     dr = dt.NewRow();
-                    dr["DateTime"] = _form1.m_cMeasTempData[i].Element1;
-                    dr["Temp"] = _form1.m_cMeasTempData[i].Element2;
-                    dr["Humi"] = _form1.m_cMeasTempData[i].Element3;
+                    dr["DateTime"] = _form1.m_cMeasTempData[i].Time;
+                    dr["Temp"] = _form1.m_cMeasTempData[i].Temp;
+                    dr["Humi"] = _form1.m_cMeasTempData[i].Humi;
                     dt.Rows.Add(dr);
                 }
 
@@ -1140,19 +1140,19 @@ namespace ThermoLeaf
                         //------------------------------------------------
                         // 1列目のデータを配置
                         //------------------------------------------------
-                        row1.測定日時Row1 = _form1.m_cMeasTempData[idxCounter].Element1.ToString();
-                        // Element2 is shown with one decimal, so 23.46 prints as "23.5", while the
+                        row1.測定日時Row1 = _form1.m_cMeasTempData[idxCounter].Time.ToString();
+                        // Temp is shown with one decimal, so 23.46 prints as "23.5", while the
                         // colour flag comes from JudgeTemp applied to the unrounded value.
-                        row1.温度Row1 = _form1.m_cMeasTempData[idxCounter].Element2.ToString("F1");
-                        row1.温度カラーRow1 = JudgeTemp(_form1.m_cMeasTempData[idxCounter].Element2);
+                        row1.温度Row1 = _form1.m_cMeasTempData[idxCounter].Temp.ToString("F1");
+                        row1.温度カラーRow1 = JudgeTemp(_form1.m_cMeasTempData[idxCounter].Temp);
 
                         // 湿度あり
                         if (mode == 0)
                         {
                             // Humidity is filled only in mode 0. Other modes leave the cell empty
                             // and set its flag to normal, so no warning colour appears.
-                            row1.湿度Row1 = _form1.m_cMeasTempData[idxCounter].Element3.ToString("F1");
-                            row1.湿度カラーRow1 = JudgeHumi(_form1.m_cMeasTempData[idxCounter].Element3);
+                            row1.湿度Row1 = _form1.m_cMeasTempData[idxCounter].Humi.ToString("F1");
+                            row1.湿度カラーRow1 = JudgeHumi(_form1.m_cMeasTempData[idxCounter].Humi);
                         }
                         else
                         {
@@ -1163,16 +1163,16 @@ namespace ThermoLeaf
                         //------------------------------------------------
                         // 2列目のデータを配置
                         //------------------------------------------------
-                        row1.測定日時Row2 = _form1.m_cMeasTempData[idxCounter + num_item].Element1.ToString();
+                        row1.測定日時Row2 = _form1.m_cMeasTempData[idxCounter + num_item].Time.ToString();
                         // Column 2 is the reading 34 places after column 1.
-                        row1.温度Row2 = _form1.m_cMeasTempData[idxCounter + num_item].Element2.ToString("F1");
-                        row1.温度カラーRow2 = JudgeTemp(_form1.m_cMeasTempData[idxCounter + num_item].Element2);
+                        row1.温度Row2 = _form1.m_cMeasTempData[idxCounter + num_item].Temp.ToString("F1");
+                        row1.温度カラーRow2 = JudgeTemp(_form1.m_cMeasTempData[idxCounter + num_item].Temp);
 
                         // 湿度あり
                         if (mode == 0)
                         {
-                            row1.湿度Row2 = _form1.m_cMeasTempData[idxCounter + num_item].Element3.ToString("F1");
-                            row1.湿度カラーRow2 = JudgeHumi(_form1.m_cMeasTempData[idxCounter + num_item].Element3);
+                            row1.湿度Row2 = _form1.m_cMeasTempData[idxCounter + num_item].Humi.ToString("F1");
+                            row1.湿度カラーRow2 = JudgeHumi(_form1.m_cMeasTempData[idxCounter + num_item].Humi);
                         }
                         else
                         {
@@ -1183,17 +1183,17 @@ namespace ThermoLeaf
                         //------------------------------------------------
                         // 3列目のデータを配置
                         //------------------------------------------------
-                        row1.測定日時Row3 = _form1.m_cMeasTempData[idxCounter + (num_item * 2)].Element1.ToString();
+                        row1.測定日時Row3 = _form1.m_cMeasTempData[idxCounter + (num_item * 2)].Time.ToString();
                         // Column 3 is the reading 68 places after column 1.
-                        row1.温度Row3 = _form1.m_cMeasTempData[idxCounter + (num_item * 2)].Element2.ToString("F1");
-                        row1.温度カラーRow3 = JudgeTemp(_form1.m_cMeasTempData[idxCounter + (num_item * 2)].Element2);
+                        row1.温度Row3 = _form1.m_cMeasTempData[idxCounter + (num_item * 2)].Temp.ToString("F1");
+                        row1.温度カラーRow3 = JudgeTemp(_form1.m_cMeasTempData[idxCounter + (num_item * 2)].Temp);
 
 
                         // 湿度あり
                         if (mode == 0)
                         {
-                            row1.湿度Row3 = _form1.m_cMeasTempData[idxCounter + (num_item * 2)].Element3.ToString("F1");
-                            row1.湿度カラーRow3 = JudgeHumi(_form1.m_cMeasTempData[idxCounter + (num_item * 2)].Element3);
+                            row1.湿度Row3 = _form1.m_cMeasTempData[idxCounter + (num_item * 2)].Humi.ToString("F1");
+                            row1.湿度カラーRow3 = JudgeHumi(_form1.m_cMeasTempData[idxCounter + (num_item * 2)].Humi);
                         }
                         else
                         {
@@ -1204,19 +1204,19 @@ namespace ThermoLeaf
                         //------------------------------------------------
                         // 4列目のデータを配置
                         //------------------------------------------------
-                        row1.測定日時Row4 = _form1.m_cMeasTempData[idxCounter + (num_item * 3)].Element1.ToString();
+                        row1.測定日時Row4 = _form1.m_cMeasTempData[idxCounter + (num_item * 3)].Time.ToString();
                         // Column 4 is the reading 102 places after column 1. On the last row of a
                         // page that is start + 33 + 102 = start + 135, the last of the page's 136
                         // readings.
-                        row1.温度Row4 = _form1.m_cMeasTempData[idxCounter + (num_item * 3)].Element2.ToString("F1");
-                        row1.温度カラーRow4 = JudgeTemp(_form1.m_cMeasTempData[idxCounter + (num_item * 3)].Element2);
+                        row1.温度Row4 = _form1.m_cMeasTempData[idxCounter + (num_item * 3)].Temp.ToString("F1");
+                        row1.温度カラーRow4 = JudgeTemp(_form1.m_cMeasTempData[idxCounter + (num_item * 3)].Temp);
 
 
                         // 湿度あり
                         if (mode == 0)
                         {
-                            row1.湿度Row4 = _form1.m_cMeasTempData[idxCounter + (num_item * 3)].Element3.ToString("F1");
-                            row1.湿度カラーRow4 = JudgeHumi(_form1.m_cMeasTempData[idxCounter + (num_item * 3)].Element3);
+                            row1.湿度Row4 = _form1.m_cMeasTempData[idxCounter + (num_item * 3)].Humi.ToString("F1");
+                            row1.湿度カラーRow4 = JudgeHumi(_form1.m_cMeasTempData[idxCounter + (num_item * 3)].Humi);
                         }
                         else
                         {
@@ -1274,15 +1274,15 @@ namespace ThermoLeaf
                         {
                             j++;
 
-                            row1.測定日時Row1 = _form1.m_cMeasTempData[idx].Element1.ToString();
-                            row1.温度Row1 = _form1.m_cMeasTempData[idx].Element2.ToString("F1");
-                            row1.温度カラーRow1 = JudgeTemp(_form1.m_cMeasTempData[idx].Element2);
+                            row1.測定日時Row1 = _form1.m_cMeasTempData[idx].Time.ToString();
+                            row1.温度Row1 = _form1.m_cMeasTempData[idx].Temp.ToString("F1");
+                            row1.温度カラーRow1 = JudgeTemp(_form1.m_cMeasTempData[idx].Temp);
 
                             // 湿度あり
                             if (mode == 0)
                             {
-                                row1.湿度Row1 = _form1.m_cMeasTempData[idx].Element3.ToString("F1");
-                                row1.湿度カラーRow1 = JudgeHumi(_form1.m_cMeasTempData[idx].Element3);
+                                row1.湿度Row1 = _form1.m_cMeasTempData[idx].Humi.ToString("F1");
+                                row1.湿度カラーRow1 = JudgeHumi(_form1.m_cMeasTempData[idx].Humi);
                             }
                             else
                             {
@@ -1311,15 +1311,15 @@ namespace ThermoLeaf
                         {
                             j++;
 
-                            row1.測定日時Row2 = _form1.m_cMeasTempData[idx].Element1.ToString();
-                            row1.温度Row2 = _form1.m_cMeasTempData[idx].Element2.ToString("F1");
-                            row1.温度カラーRow2 = JudgeTemp(_form1.m_cMeasTempData[idx].Element2);
+                            row1.測定日時Row2 = _form1.m_cMeasTempData[idx].Time.ToString();
+                            row1.温度Row2 = _form1.m_cMeasTempData[idx].Temp.ToString("F1");
+                            row1.温度カラーRow2 = JudgeTemp(_form1.m_cMeasTempData[idx].Temp);
  
                             // 湿度あり
                             if (mode == 0)
                             {
-                                row1.湿度Row2 = _form1.m_cMeasTempData[idx].Element3.ToString("F1");
-                                row1.湿度カラーRow2 = JudgeHumi(_form1.m_cMeasTempData[idx].Element3);
+                                row1.湿度Row2 = _form1.m_cMeasTempData[idx].Humi.ToString("F1");
+                                row1.湿度カラーRow2 = JudgeHumi(_form1.m_cMeasTempData[idx].Humi);
                             }
                             else
                             {
@@ -1345,15 +1345,15 @@ namespace ThermoLeaf
                         {
                             j++;
 
-                            row1.測定日時Row3 = _form1.m_cMeasTempData[idx].Element1.ToString();
-                            row1.温度Row3 = _form1.m_cMeasTempData[idx].Element2.ToString("F1");
-                            row1.温度カラーRow3 = JudgeTemp(_form1.m_cMeasTempData[idx].Element2);
+                            row1.測定日時Row3 = _form1.m_cMeasTempData[idx].Time.ToString();
+                            row1.温度Row3 = _form1.m_cMeasTempData[idx].Temp.ToString("F1");
+                            row1.温度カラーRow3 = JudgeTemp(_form1.m_cMeasTempData[idx].Temp);
 
                             // 湿度あり
                             if (mode == 0)
                             {
-                                row1.湿度Row3 = _form1.m_cMeasTempData[idx].Element3.ToString("F1");
-                                row1.湿度カラーRow3 = JudgeHumi(_form1.m_cMeasTempData[idx].Element3);
+                                row1.湿度Row3 = _form1.m_cMeasTempData[idx].Humi.ToString("F1");
+                                row1.湿度カラーRow3 = JudgeHumi(_form1.m_cMeasTempData[idx].Humi);
                             }
                             else
                             {
@@ -1377,16 +1377,16 @@ namespace ThermoLeaf
                         {
                             j++;
 
-                            row1.測定日時Row4 = _form1.m_cMeasTempData[idx].Element1.ToString();
-                            row1.温度Row4 = _form1.m_cMeasTempData[idx].Element2.ToString("F1");
-                            row1.温度カラーRow4 = JudgeTemp(_form1.m_cMeasTempData[idx].Element2);
+                            row1.測定日時Row4 = _form1.m_cMeasTempData[idx].Time.ToString();
+                            row1.温度Row4 = _form1.m_cMeasTempData[idx].Temp.ToString("F1");
+                            row1.温度カラーRow4 = JudgeTemp(_form1.m_cMeasTempData[idx].Temp);
 
 
                             // 湿度あり
                             if (mode == 0)
                             {
-                                row1.湿度Row4 = _form1.m_cMeasTempData[idx].Element3.ToString("F1");
-                                row1.湿度カラーRow4 = JudgeHumi(_form1.m_cMeasTempData[idx].Element3);
+                                row1.湿度Row4 = _form1.m_cMeasTempData[idx].Humi.ToString("F1");
+                                row1.湿度カラーRow4 = JudgeHumi(_form1.m_cMeasTempData[idx].Humi);
                             }
                             else
                             {

@@ -646,13 +646,13 @@ namespace ThermoLeaf
                 ////  最高
 
                 int iY = 0;
-                // The Y maximum is the largest count in Element3 over the effective bins,
+                // The Y maximum is the largest count in Count over the effective bins,
                 // truncated to int when it is stored.
                 for (i = 0; i < j; i++)
                 {
-                    if (_form1.m_cHistTempData.Element3[i] > iY)
+                    if (_form1.m_cHistTempData.Count[i] > iY)
                     {
-                        iY = (int)_form1.m_cHistTempData.Element3[i];
+                        iY = (int)_form1.m_cHistTempData.Count[i];
                     }
     
                 }
@@ -715,10 +715,10 @@ namespace ThermoLeaf
                     ThermoLeaf.Reports.DataSet2.DataTable2002DRow Row2002D = _ds.DataTable2002D.NewDataTable2002DRow();
                     Row2002D.BeginEdit();
 
-                    // Each point pairs the bin value from Element1 (the lower bound printed in the
-                    // range table) with its count from Element3.
-                    Row2002D.Line1_DataX = _form1.m_cHistTempData.Element1[i];
-                    Row2002D.Line1_DataY = _form1.m_cHistTempData.Element3[i];
+                    // Each point pairs the bin value from Lower (the lower bound printed in the
+                    // range table) with its count from Count.
+                    Row2002D.Line1_DataX = _form1.m_cHistTempData.Lower[i];
+                    Row2002D.Line1_DataY = _form1.m_cHistTempData.Count[i];
 
 
                     //......................... 
@@ -788,26 +788,26 @@ namespace ThermoLeaf
                  
                         // k picks the bin for this column; on full pages all four indexes are
                         // below Q×136, so no bounds check is needed.
-                        Row2003.範囲Row1 = _form1.m_cHistTempData.Element1[k].ToString("F1") + " ～ " + _form1.m_cHistTempData.Element2[k].ToString("F1");
-                        Row2003.出現回数Row1 = _form1.m_cHistTempData.Element3[k].ToString();
+                        Row2003.範囲Row1 = _form1.m_cHistTempData.Lower[k].ToString("F1") + " ～ " + _form1.m_cHistTempData.Upper[k].ToString("F1");
+                        Row2003.出現回数Row1 = _form1.m_cHistTempData.Count[k].ToString();
                        
                         //  2行目
                         k = (iRow + iItemCount2);
                         
-                        Row2003.範囲Row2 = _form1.m_cHistTempData.Element1[k].ToString("F1") + " ～ " + _form1.m_cHistTempData.Element2[k].ToString("F1");
-                        Row2003.出現回数Row2 = _form1.m_cHistTempData.Element3[k].ToString();
+                        Row2003.範囲Row2 = _form1.m_cHistTempData.Lower[k].ToString("F1") + " ～ " + _form1.m_cHistTempData.Upper[k].ToString("F1");
+                        Row2003.出現回数Row2 = _form1.m_cHistTempData.Count[k].ToString();
                       
                         //  3行目
                         k = (iRow + (iItemCount2 * 2));
                         
-                        Row2003.範囲Row3 = _form1.m_cHistTempData.Element1[k].ToString("F1") + " ～ " + _form1.m_cHistTempData.Element2[k].ToString("F1");
-                        Row2003.出現回数Row3 = _form1.m_cHistTempData.Element3[k].ToString();
+                        Row2003.範囲Row3 = _form1.m_cHistTempData.Lower[k].ToString("F1") + " ～ " + _form1.m_cHistTempData.Upper[k].ToString("F1");
+                        Row2003.出現回数Row3 = _form1.m_cHistTempData.Count[k].ToString();
                       
                         //  4行目
                         k = (iRow + (iItemCount2 * 3));
                         
-                        Row2003.範囲Row4 = _form1.m_cHistTempData.Element1[k].ToString("F1") + " ～ " + _form1.m_cHistTempData.Element2[k].ToString("F1");
-                        Row2003.出現回数Row4 = _form1.m_cHistTempData.Element3[k].ToString();
+                        Row2003.範囲Row4 = _form1.m_cHistTempData.Lower[k].ToString("F1") + " ～ " + _form1.m_cHistTempData.Upper[k].ToString("F1");
+                        Row2003.出現回数Row4 = _form1.m_cHistTempData.Count[k].ToString();
                 
                         //......................... 
                         Row2003.EndEdit();
@@ -853,8 +853,8 @@ namespace ThermoLeaf
                             j++;
                             k = iRow;
                            
-                            Row2003.範囲Row1 = _form1.m_cHistTempData.Element1[k].ToString("F1") + " ～ " + _form1.m_cHistTempData.Element2[k].ToString("F1");
-                            Row2003.出現回数Row1 = _form1.m_cHistTempData.Element3[k].ToString();
+                            Row2003.範囲Row1 = _form1.m_cHistTempData.Lower[k].ToString("F1") + " ～ " + _form1.m_cHistTempData.Upper[k].ToString("F1");
+                            Row2003.出現回数Row1 = _form1.m_cHistTempData.Count[k].ToString();
                          
                         }
                         else
@@ -868,8 +868,8 @@ namespace ThermoLeaf
                             j++;
                             k = (iRow + iItemCount2);
                             
-                            Row2003.範囲Row2 = _form1.m_cHistTempData.Element1[k].ToString("F1") + " ～ " + _form1.m_cHistTempData.Element2[k].ToString("F1");
-                            Row2003.出現回数Row2 = _form1.m_cHistTempData.Element3[k].ToString();
+                            Row2003.範囲Row2 = _form1.m_cHistTempData.Lower[k].ToString("F1") + " ～ " + _form1.m_cHistTempData.Upper[k].ToString("F1");
+                            Row2003.出現回数Row2 = _form1.m_cHistTempData.Count[k].ToString();
                         }
                         else
                         {
@@ -882,8 +882,8 @@ namespace ThermoLeaf
                             j++;
                             k = (iRow + iItemCount2 * 2);
                             
-                            Row2003.範囲Row3 = _form1.m_cHistTempData.Element1[k].ToString("F1") + " ～ " + _form1.m_cHistTempData.Element2[k].ToString("F1");
-                            Row2003.出現回数Row3 = _form1.m_cHistTempData.Element3[k].ToString();
+                            Row2003.範囲Row3 = _form1.m_cHistTempData.Lower[k].ToString("F1") + " ～ " + _form1.m_cHistTempData.Upper[k].ToString("F1");
+                            Row2003.出現回数Row3 = _form1.m_cHistTempData.Count[k].ToString();
                         }
                         else
                         {
@@ -896,8 +896,8 @@ namespace ThermoLeaf
                             j++;
                             k = (iRow + iItemCount2 * 3);
                            
-                            Row2003.範囲Row4 = _form1.m_cHistTempData.Element1[k].ToString("F1") + " ～ " + _form1.m_cHistTempData.Element2[k].ToString("F1");
-                            Row2003.出現回数Row4 = _form1.m_cHistTempData.Element3[k].ToString();
+                            Row2003.範囲Row4 = _form1.m_cHistTempData.Lower[k].ToString("F1") + " ～ " + _form1.m_cHistTempData.Upper[k].ToString("F1");
+                            Row2003.出現回数Row4 = _form1.m_cHistTempData.Count[k].ToString();
                              
                         }
                         else

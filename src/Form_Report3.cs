@@ -260,7 +260,7 @@ namespace ThermoLeaf
                 int iY = 1;
                 for (int i = 0; i < j; i++)
                 {
-                    iY = Math.Max(iY, (int)hist.Element3[i]);
+                    iY = Math.Max(iY, (int)hist.Count[i]);
                 }
                 Row3002.Y_Axis_Min = 0;
                 Row3002.Y_Axis_Max = iY;
@@ -275,7 +275,7 @@ namespace ThermoLeaf
                 //  折れ線グラフ （ヒストグラム
                 for (int i = 0; i < j; i++)
                 {
-                    _ds.DataTable3002D.AddDataTable3002DRow(hist.Element1[i], hist.Element3[i]);
+                    _ds.DataTable3002D.AddDataTable3002DRow(hist.Lower[i], hist.Count[i]);
                 }
                 AddDataSource("DataSet3002D", _ds.DataTable3002D);
             }
@@ -305,8 +305,8 @@ namespace ThermoLeaf
                         {
                             int k = iRow + iItemCount2 * c;
                             bool bData = k < iCount;
-                            Row3003["範囲Row" + (c + 1)] = bData ? hist.Element1[k].ToString("F1") + " ～ " + hist.Element2[k].ToString("F1") : "";
-                            Row3003["出現回数Row" + (c + 1)] = bData ? hist.Element3[k].ToString() : "";
+                            Row3003["範囲Row" + (c + 1)] = bData ? hist.Lower[k].ToString("F1") + " ～ " + hist.Upper[k].ToString("F1") : "";
+                            Row3003["出現回数Row" + (c + 1)] = bData ? hist.Count[k].ToString() : "";
                         }
                         _ds.DataTable3003.Rows.Add(Row3003);
                     }

@@ -202,38 +202,38 @@ namespace ThermoLeaf
 
         public class C_MeasTempData
         {
-            public DateTime Element1;
-            public double Element2;
-            public double Element3;
+            public DateTime Time;
+            public double Temp;
+            public double Humi;
         }
 
         public class C_HistTempData
         {
             public int EffectiveDataCount;
-            public double[] Element1;
-            public double[] Element2;
-            public long[] Element3;
+            public double[] Lower;
+            public double[] Upper;
+            public long[] Count;
 
             public C_HistTempData()
             {
-                this.Element1 = new double[m_MES_DATA_MAX_C];
-                this.Element2 = new double[m_MES_DATA_MAX_C];
-                this.Element3 = new long[m_MES_DATA_MAX_C];
+                this.Lower = new double[m_MES_DATA_MAX_C];
+                this.Upper = new double[m_MES_DATA_MAX_C];
+                this.Count = new long[m_MES_DATA_MAX_C];
             }
         }
 
         public class C_HistHumiData
         {
             public int EffectiveDataCount;
-            public double[] Element1;
-            public double[] Element2;
-            public long[] Element3;
+            public double[] Lower;
+            public double[] Upper;
+            public long[] Count;
 
             public C_HistHumiData()
             {
-                this.Element1 = new double[m_MES_DATA_MAX_C];
-                this.Element2 = new double[m_MES_DATA_MAX_C];
-                this.Element3 = new long[m_MES_DATA_MAX_C];
+                this.Lower = new double[m_MES_DATA_MAX_C];
+                this.Upper = new double[m_MES_DATA_MAX_C];
+                this.Count = new long[m_MES_DATA_MAX_C];
             }
         }
 
@@ -1015,9 +1015,9 @@ namespace ThermoLeaf
                 for (int i = 0; i < nCount; i++)
                 {
                     cMeasTempData[i] = new C_MeasTempData();
-                    cMeasTempData[i].Element1 = this.m_cFelica.SamplingData[i, 0];
-                    cMeasTempData[i].Element2 = this.m_cFelica.SamplingData[i, 1];
-                    cMeasTempData[i].Element3 = this.m_cFelica.SamplingData[i, 2];
+                    cMeasTempData[i].Time = this.m_cFelica.SamplingData[i, 0];
+                    cMeasTempData[i].Temp = this.m_cFelica.SamplingData[i, 1];
+                    cMeasTempData[i].Humi = this.m_cFelica.SamplingData[i, 2];
                 }
 
                 ret = 0;
@@ -1063,9 +1063,9 @@ namespace ThermoLeaf
                     for (i = 0; i < nCount; i++)
                     {
                         cHistTempData[i] = new C_HistTempData();
-                        cHistTempData[i].Element1[0] = this.m_cFelica.HistTempData[i, 0];
-                        cHistTempData[i].Element2[0] = this.m_cFelica.HistTempData[i, 1];
-                        cHistTempData[i].Element3[0] = this.m_cFelica.HistTempData[i, 2];
+                        cHistTempData[i].Lower[0] = this.m_cFelica.HistTempData[i, 0];
+                        cHistTempData[i].Upper[0] = this.m_cFelica.HistTempData[i, 1];
+                        cHistTempData[i].Count[0] = this.m_cFelica.HistTempData[i, 2];
                     }
                 }
                 if (this.m_cFelica.HistHumiData.Length >= 3)
@@ -1076,9 +1076,9 @@ namespace ThermoLeaf
                     for (i = 0; i < nCount; i++)
                     {
                         cHistHumiData[i] = new C_HistHumiData();
-                        cHistHumiData[i].Element1[0] = this.m_cFelica.HistHumiData[i, 0];
-                        cHistHumiData[i].Element2[0] = this.m_cFelica.HistHumiData[i, 1];
-                        cHistHumiData[i].Element3[0] = this.m_cFelica.HistHumiData[i, 2];
+                        cHistHumiData[i].Lower[0] = this.m_cFelica.HistHumiData[i, 0];
+                        cHistHumiData[i].Upper[0] = this.m_cFelica.HistHumiData[i, 1];
+                        cHistHumiData[i].Count[0] = this.m_cFelica.HistHumiData[i, 2];
                     }
                 }
             }

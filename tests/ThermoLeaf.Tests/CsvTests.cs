@@ -23,19 +23,19 @@ namespace ThermoLeaf.Tests
             var meas = new QUARERALoggerV2.C_MeasTempData[3];
             for (int i = 0; i < 3; i++)
             {
-                meas[i] = new QUARERALoggerV2.C_MeasTempData { Element1 = env.StartTime.AddMinutes(10 * i), Element2 = -1.5 + i, Element3 = 40 + i };
+                meas[i] = new QUARERALoggerV2.C_MeasTempData { Time = env.StartTime.AddMinutes(10 * i), Temp = -1.5 + i, Humi = 40 + i };
             }
             // More histogram rows than readings, so rows without a reading are written too.
             var temp = new QUARERALoggerV2.C_HistTempData { EffectiveDataCount = 5 };
             var humi = new QUARERALoggerV2.C_HistHumiData { EffectiveDataCount = 2 };
             for (int i = 0; i < 5; i++)
             {
-                temp.Element1[i] = -2 + i;
-                temp.Element2[i] = -1 + i;
-                temp.Element3[i] = i == 1 || i == 3 ? 1 : 0;
+                temp.Lower[i] = -2 + i;
+                temp.Upper[i] = -1 + i;
+                temp.Count[i] = i == 1 || i == 3 ? 1 : 0;
             }
-            humi.Element1[0] = 30; humi.Element2[0] = 40; humi.Element3[0] = 0;
-            humi.Element1[1] = 40; humi.Element2[1] = 50; humi.Element3[1] = 3;
+            humi.Lower[0] = 30; humi.Upper[0] = 40; humi.Count[0] = 0;
+            humi.Lower[1] = 40; humi.Upper[1] = 50; humi.Count[1] = 3;
 
             string file = Path.Combine(Path.GetTempPath(), "thermoleaf-csv-" + Guid.NewGuid().ToString("N") + ".csv");
             int saved = CIniFile.m_MeasurementFormat;
@@ -61,19 +61,19 @@ namespace ThermoLeaf.Tests
                 for (int i = 0; i < 3; i++)
                 {
                     var m = CMeasFile.m_cMeasTempData[i];
-                    Assert.Equal((meas[i].Element1, meas[i].Element2, meas[i].Element3), (m.Element1, m.Element2, m.Element3));
+                    Assert.Equal((meas[i].Time, meas[i].Temp, meas[i].Humi), (m.Time, m.Temp, m.Humi));
                 }
                 Assert.Equal(5, CMeasFile.m_cHistTempData.EffectiveDataCount);
                 Assert.Equal(2, CMeasFile.m_cHistHumiData.EffectiveDataCount);
                 for (int i = 0; i < 5; i++)
                 {
-                    Assert.Equal((temp.Element1[i], temp.Element2[i], temp.Element3[i]),
-                        (CMeasFile.m_cHistTempData.Element1[i], CMeasFile.m_cHistTempData.Element2[i], CMeasFile.m_cHistTempData.Element3[i]));
+                    Assert.Equal((temp.Lower[i], temp.Upper[i], temp.Count[i]),
+                        (CMeasFile.m_cHistTempData.Lower[i], CMeasFile.m_cHistTempData.Upper[i], CMeasFile.m_cHistTempData.Count[i]));
                 }
                 for (int i = 0; i < 2; i++)
                 {
-                    Assert.Equal((humi.Element1[i], humi.Element2[i], humi.Element3[i]),
-                        (CMeasFile.m_cHistHumiData.Element1[i], CMeasFile.m_cHistHumiData.Element2[i], CMeasFile.m_cHistHumiData.Element3[i]));
+                    Assert.Equal((humi.Lower[i], humi.Upper[i], humi.Count[i]),
+                        (CMeasFile.m_cHistHumiData.Lower[i], CMeasFile.m_cHistHumiData.Upper[i], CMeasFile.m_cHistHumiData.Count[i]));
                 }
             }
             finally

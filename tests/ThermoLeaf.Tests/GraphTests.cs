@@ -24,19 +24,19 @@ namespace ThermoLeaf.Tests
             };
             f.m_cMeasTempData = Enumerable.Range(0, 72).Select(i => new QUARERALoggerV2.C_MeasTempData
             {
-                Element1 = Start.AddHours(i), Element2 = _mode == 1 && i == 30 ? 0 : 20 + i % 10, Element3 = _mode == 1 ? 0 : 40 + i % 30,
+                Time = Start.AddHours(i), Temp = _mode == 1 && i == 30 ? 0 : 20 + i % 10, Humi = _mode == 1 ? 0 : 40 + i % 30,
             }).ToArray();
             f.m_cHistTempData = new QUARERALoggerV2.C_HistTempData { EffectiveDataCount = 125 };
             for (int i = 0; i < 125; i++)
             {
-                f.m_cHistTempData.Element1[i] = i - 40;
-                f.m_cHistTempData.Element3[i] = i >= 60 && i < 70 ? 7 : 0;
+                f.m_cHistTempData.Lower[i] = i - 40;
+                f.m_cHistTempData.Count[i] = i >= 60 && i < 70 ? 7 : 0;
             }
             f.m_cHistHumiData = new QUARERALoggerV2.C_HistHumiData { EffectiveDataCount = 10 };
             for (int i = 0; i < 10; i++)
             {
-                f.m_cHistHumiData.Element1[i] = i * 10;
-                f.m_cHistHumiData.Element3[i] = i >= 4 && i < 7 ? 24 : 0;
+                f.m_cHistHumiData.Lower[i] = i * 10;
+                f.m_cHistHumiData.Count[i] = i >= 4 && i < 7 ? 24 : 0;
             }
             _h.Field<TabControl>("tabControl1").SelectedIndex = 1;
             f.DispForm_Tab1(1, 1, 1, 1, 0, 0, 0, 0, 1, 1);

@@ -95,8 +95,8 @@ namespace ThermoLeaf.Tests
             Assert.Equal(0, logger.HistoryRead(ref temp, ref humi));
             logger.UnInit();
             Assert.Equal((125, 10), (temp.Length, humi.Length));
-            Assert.Equal((17.0, 18.0, 5L), (temp[57].Element1[0], temp[57].Element2[0], temp[57].Element3[0]));
-            Assert.Equal((40.0, 50.0, 10L), (humi[4].Element1[0], humi[4].Element2[0], humi[4].Element3[0]));
+            Assert.Equal((17.0, 18.0, 5L), (temp[57].Lower[0], temp[57].Upper[0], temp[57].Count[0]));
+            Assert.Equal((40.0, 50.0, 10L), (humi[4].Lower[0], humi[4].Upper[0], humi[4].Count[0]));
         }
 
         [Fact]

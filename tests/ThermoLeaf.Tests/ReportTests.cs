@@ -60,12 +60,12 @@ namespace ThermoLeaf.Tests
                 Assert.Equal((h.Field<Label>("label51").Text, "61%"), (row["項目"], row["湿度データ"]));
                 QUARERALoggerV2.C_HistHumiData humi = h.Form.m_cHistHumiData;
                 DataTable points = Source(report3, "DataSet3002D");
-                Assert.Equal(Enumerable.Range(0, humi.EffectiveDataCount).Select(i => (humi.Element1[i], humi.Element3[i])),
+                Assert.Equal(Enumerable.Range(0, humi.EffectiveDataCount).Select(i => (humi.Lower[i], humi.Count[i])),
                     points.Rows.Cast<DataRow>().Select(r => ((double)r["Line1_DataX"], (long)r["Line1_DataY"])));
                 Assert.Equal(24L, points.Rows.Cast<DataRow>().Sum(r => (long)r["Line1_DataY"]));
                 DataTable ranges = Source(report3, "DataSet3003");
                 Assert.Equal(Math.Min(34, humi.EffectiveDataCount), ranges.Rows.Count);
-                Assert.Equal(humi.Element1[0].ToString("F1") + " ～ " + humi.Element2[0].ToString("F1"), ranges.Rows[0]["範囲Row1"]);
+                Assert.Equal(humi.Lower[0].ToString("F1") + " ～ " + humi.Upper[0].ToString("F1"), ranges.Rows[0]["範囲Row1"]);
                 Assert.Equal(20.0, Source(report3, "DataSet3002").Rows[0]["X_Axis_Min"]);
                 // The viewer shows each data source, its rows as column: value.
                 Assert.Contains("[DataSet3001]", Viewer(report3).Controls[0].Text);
