@@ -646,7 +646,7 @@ namespace ThermoLeaf
                 ////  最高
 
                 int iY = 0;
-                // The Y maximum is the largest count in Count over the effective bins,
+                // The Y maximum is the largest Count over the effective bins,
                 // truncated to int when it is stored.
                 for (i = 0; i < j; i++)
                 {
@@ -716,7 +716,7 @@ namespace ThermoLeaf
                     Row2002D.BeginEdit();
 
                     // Each point pairs the bin value from Lower (the lower bound printed in the
-                    // range table) with its count from Count.
+                    // range table) with its Count.
                     Row2002D.Line1_DataX = _form1.m_cHistTempData.Lower[i];
                     Row2002D.Line1_DataY = _form1.m_cHistTempData.Count[i];
 
